@@ -1,0 +1,168 @@
+namespace SolvoRio.DonationSys.DonationModule
+{
+    public partial class NewDonationEntries_BH : DevExpress.XtraEditors.XtraForm
+    {
+        private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private DevExpress.XtraEditors.GroupControl groupControl5;
+        private DevExpress.XtraEditors.TextEdit txtGroupNo;
+        private DevExpress.XtraEditors.LabelControl labelControl14;
+        private DevExpress.XtraEditors.TextEdit txtBranchID;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.TextEdit txtMemID;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.TextEdit txtChineseName;
+        private DevExpress.XtraEditors.TextEdit txtBookOwner;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.TextEdit txtBatchNo;
+        private DevExpress.XtraEditors.GroupControl groupControl6;
+        private DevExpress.XtraEditors.SimpleButton ExitButton;
+        private DevExpress.XtraEditors.SimpleButton SaveButton;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.GroupControl groupControlListing;
+        private DevExpress.XtraEditors.GroupControl groupControl4;
+        private DevExpress.XtraEditors.SimpleButton DeleteButtonListing;
+        private DevExpress.XtraEditors.SimpleButton AddButtonListing;
+        private DevExpress.XtraEditors.SimpleButton EditButtonListing;
+        private DevExpress.XtraEditors.GroupControl groupControl3;
+        private DevExpress.XtraBars.PopupControlContainer popupContainer;
+        private DevExpress.XtraEditors.PanelControl panelControl5;
+        private DevExpress.XtraGrid.GridControl gridListing;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn12;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
+        private DevExpress.XtraEditors.TextEdit txtMonth;
+        private DevExpress.XtraEditors.TextEdit txtYear;
+        private DevExpress.XtraEditors.LookUpEdit lookUpBranch;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn13;
+        private DevExpress.XtraEditors.LookUpEdit lookUpBookNo;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.SimpleButton btnLoadTemplate;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn11;
+        private DevExpress.XtraEditors.GroupControl groupControl2;
+        private DevExpress.XtraEditors.GroupControl groupControl8;
+        private DevExpress.XtraEditors.GroupControl groupControl7;
+        private DevExpress.XtraGrid.GridControl gridListingAttach;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn14;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn15;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn16;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn17;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn18;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn20;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn21;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn22;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn23;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn24;
+        private DevExpress.XtraEditors.SimpleButton DeleteAttachButton;
+        private DevExpress.XtraEditors.SimpleButton AddAttachButton;
+        private DevExpress.XtraEditors.SimpleButton EditAttachButton;
+
+        private DevExpress.XtraEditors.TextEdit txtdiscpamt;
+        private DevExpress.XtraEditors.LabelControl labelControl20;
+        private DevExpress.XtraBars.PopupControlContainer popupControlContainer1;
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.PanelControl panelControl2;
+        private DevExpress.XtraEditors.TextEdit txtImagePath;
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.TextEdit txtDocNo;
+        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LookUpEdit cmbType;
+        private DevExpress.XtraEditors.LookUpEdit lookBankID;
+        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private DevExpress.XtraEditors.LabelControl labelControl15;
+        private DevExpress.XtraEditors.LabelControl labelControl18;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private DevExpress.XtraEditors.SimpleButton BrowseButton;
+        private DevExpress.XtraEditors.TextEdit txtAmountAttach;
+        private DevExpress.XtraEditors.SimpleButton SaveAttachButton;
+        private DevExpress.XtraEditors.SimpleButton CancelAttachButton;
+        private DevExpress.XtraEditors.TextEdit txtBankintime;
+        private DevExpress.XtraEditors.DateEdit DEBankindate;
+        private DevExpress.XtraEditors.LabelControl labelControl24;
+        private DevExpress.XtraEditors.LabelControl labelControl23;
+        private DevExpress.XtraEditors.PanelControl panelControl4;
+        private DevExpress.XtraGrid.GridControl Fundgrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView4;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn25;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
+        private DevExpress.XtraGrid.Columns.GridColumn Fund_Desc;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn26;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn28;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit3;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView5;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn29;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn30;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn31;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn32;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn33;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn34;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn35;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn36;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn37;
+        private DevExpress.XtraEditors.LookUpEdit lookUpFundCode;
+        private DevExpress.XtraEditors.LookUpEdit lookMemID_Pop;
+        private DevExpress.XtraEditors.TextEdit txtCName_Pop;
+        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.SimpleButton DeleteButPop;
+        private DevExpress.XtraEditors.SimpleButton SaveButPop;
+        private DevExpress.XtraEditors.SimpleButton NewButPop;
+        private DevExpress.XtraEditors.DateEdit txtDateCol_Pop;
+        private DevExpress.XtraEditors.SimpleButton CloseButPop;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.TextEdit txtColAmt_Pop;
+        private DevExpress.XtraEditors.TextEdit txtAmt_Pop;
+        private DevExpress.XtraEditors.TextEdit txtFundCode_Pop;
+        private DevExpress.XtraEditors.TextEdit txtName_Pop;
+        private DevExpress.XtraEditors.TextEdit txtMemID_Pop;
+        private DevExpress.XtraEditors.LabelControl labelControl22;
+        private DevExpress.XtraEditors.LabelControl labelControl19;
+        private DevExpress.XtraEditors.LabelControl labelControl21;
+        private DevExpress.XtraEditors.LabelControl labelControl17;
+        private DevExpress.XtraEditors.LabelControl labelControl16;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn38;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn27;
+
+        private string newBatch_No;
+
+        private DonationEntries_PopUp popUpFund;
+        private Attachment_PopUp popUpAttachment;
+        public SolvoRio.SolvoLia.Donation_BaseClass.DonDiscrepancy_BaseClass.Entity_FieldName _infoDiscp = new SolvoRio.SolvoLia.Donation_BaseClass.DonDiscrepancy_BaseClass.Entity_FieldName();
+        public SolvoRio.SolvoLia.Donation_BaseClass.DonFund_BaseClass.Entity_FieldName _infoDonFund = new SolvoRio.SolvoLia.Donation_BaseClass.DonFund_BaseClass.Entity_FieldName();
+        public SolvoRio.SolvoLia.Donation_BaseClass.DonDtl_BaseClass.Entity_FieldName _infoDonDtl = new SolvoRio.SolvoLia.Donation_BaseClass.DonDtl_BaseClass.Entity_FieldName();
+        public SolvoRio.SolvoLia.Donation_BaseClass.DonMFund_BaseClass.Entity_FieldName _infoDonMFund = new SolvoRio.SolvoLia.Donation_BaseClass.DonMFund_BaseClass.Entity_FieldName();
+        public SolvoRio.SolvoLia.Donation_BaseClass.DonMas_BaseClass.Entity_FieldName _infoDonMas = new SolvoRio.SolvoLia.Donation_BaseClass.DonMas_BaseClass.Entity_FieldName();
+        public SolvoRio.SolvoLia.Donation_BaseClass.BatchMas_BaseClass.Entity_FieldName _infoBatchMas = new SolvoRio.SolvoLia.Donation_BaseClass.BatchMas_BaseClass.Entity_FieldName();
+        public SolvoRio.SolvoLia.Donation_BaseClass.Batch_BaseClass.Entity_FieldName _infoBatch = new SolvoRio.SolvoLia.Donation_BaseClass.Batch_BaseClass.Entity_FieldName();
+        private SolvoRio.Library_Resources.Appl_TableKey Save_Key;
+        private SolvoRio.Library_Resources.DBConnect_Value Trx_DBLayer = SolvoRio.Library_Resources.Appl_TableKey.Get_DBConnect_Global();
+        private DevExpress.XtraEditors.GroupControl groupControl9;
+        private DevExpress.XtraEditors.SimpleButton btnClearSel;
+        private DevExpress.XtraEditors.SimpleButton btnSelAll;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckSelectChildGrid;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckSelect;
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}

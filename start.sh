@@ -1,0 +1,25 @@
+#!/usr/bin/env bash
+# Builds the program if needed, starts the stand-ins on loopback, runs the program under Mono,
+# and stops the stand-ins when it closes. The database is kept in .data/ between runs.
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+mkdir -p .data
+pids=()
+cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done; }
+trap cleanup EXIT
+
+dotnet build SolvoRio.DonationSys.csproj -c Release -nologo -v q || exit 1
+# start_stub NAME ARGS...: builds stubs/NAME and runs it, waiting until it listens.
+start_stub() {
+  local name=$1; shift
+  [ -d "stubs/$name" ] || return 0
+  dotnet build "stubs/$name" -c Release -nologo -v q >/dev/null || exit 1
+  dotnet "stubs/$name/bin/Release/net10.0/$name.dll" "$@" >".data/$name.log" 2>&1 &
+  pids+=($!)
+  for _ in $(seq 1 100); do grep -q "listening" ".data/$name.log" && break; sleep 0.2; done
+}
+db=000_SolvoRioDonationSys/Database
+start_stub SqlServer 14330 .data/solvolia.db "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
+
+mono bin/Release/net48/SolvoRio.DonationSys.exe

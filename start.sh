@@ -21,5 +21,6 @@ start_stub() {
 }
 db=000_SolvoRioDonationSys/Database
 start_stub SqlServer 14330 .data/solvolia.db "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
+start_stub WebService 14380 .data/website.db
 
 mono bin/Release/net48/SolvoRio.DonationSys.exe

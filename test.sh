@@ -28,6 +28,7 @@ start_stub() {
 }
 db=000_SolvoRioDonationSys/Database
 start_stub SqlServer 14330 "$work/solvolia.db" "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
+start_stub WebService 14380 "$work/website.db"
 
 xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   "$out/SolvoRio.DonationSys.Tests.dll" -noshadow "$@" 2>&1 | tee "$work/xunit.log"

@@ -115,7 +115,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     tblMemberPersonal = ConvertDataTable.ToADOTable(query, r => 
                         r.CreateDataRow(dtt => 
                             dtt.MemberID, dtt => dtt.Name, dtt => dtt.ChineseName, dtt => dtt.Sex, dtt => dtt.Status, 
-                            dtt => dtt.Branch_ID, dtt => dtt.Group_No, dtt => dtt.IDNumber, dtt => dtt.IDType_ID),
+                            dtt => dtt.Branch_ID, dtt => dtt.Group_No, dtt => dtt.IC_No, dtt => dtt.IDType_ID),
                         "MemberPersonal"
                         );
             }
@@ -140,7 +140,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     tblMemberPersonalLook = ConvertDataTable.ToADOTable(query, r =>
                         r.CreateDataRow(dto => 
                             dto.MemberID, dto => dto.Name, dto => dto.ChineseName, dto => dto.Sex, dto => dto.Status, 
-                            dto => dto.Branch_ID, dto => dto.Group_No, dto => dto.IDNumber, dto => dto.IDType_ID),
+                            dto => dto.Branch_ID, dto => dto.Group_No, dto => dto.IC_No, dto => dto.IDType_ID),
                         "MemberPersonalLook"
                         );
             }
@@ -159,7 +159,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 tblBook = ConvertDataTable.ToADOTable(query2, r =>
                     r.CreateDataRow(dtb => 
                         dtb.Book_No, dtb => dtb.Book_Owner, dtb => dtb.Created_Date, dtb => dtb.Displayed_Amount, dtb => dtb.PositiveAdjust_Amount, 
-                        dtb => dtb.NegativeAdjust_Amount, dtb => dtb.Enrollment_Date, dtb => dtb.Branch, dtb => dtb.Group_No, dtb => dtb.Status),
+                        dtb => dtb.NegativeAdjust_Amount, dtb => dtb.Enrollment_Date, dtb => dtb.Branch_ID, dtb => dtb.Group_No, dtb => dtb.Status),
                     "Books"
                     );
             }
@@ -295,7 +295,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     this.txtBatchDate.Text = bd.ToString("dd/MM/yyyy");
                     this.txtCurBatchTtl.Text = CalcDonMas_Amt().ToString("#,###.00");
 
-                    DateTime lu = System.Convert.ToDateTime(donma.LastUpdate);
+                    DateTime lu = System.Convert.ToDateTime(donma.Last_Update);
                     txtLastModifyDate.Text = lu.ToString("dd/MM/yyyy");
                 }
             }

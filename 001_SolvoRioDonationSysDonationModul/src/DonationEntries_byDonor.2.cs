@@ -120,7 +120,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 DateTime dt1 = Convert.ToDateTime(dm.Batch_Date);
                 txtBatchDate.Text = dt1.ToString("dd/MM/yyyy");
 
-                DateTime dt2 = Convert.ToDateTime(dm.LastUpdate);
+                DateTime dt2 = Convert.ToDateTime(dm.Last_Update);
                 txtLastModifyDate.Text = dt2.ToString("dd/MM/yyyy");
             }
         }

@@ -84,7 +84,7 @@ namespace SolvoRio.DonationSys.WebManagement
             {
                 dt = ConvertDataTable.ToADOTable<Web_DonMa>(from D in this.db.Web_DonMas
                                                             where (D.BookHolder_MemberID == this.BH_ID) && (D.Month_ID == Convert.ToInt16(this.Month_ID)) && (D.Year_ID == this.Year_ID) && (D.Batch_No == Convert.ToInt32(this.Batch_No))
-                                                            select D, row => new object[] { row.BookHolder_MemberID, row.OwnerName, row.OwnerCName, row.Book_No, row.Book_Owner, row.Batch_No, row.Amount, row.Batch_Amt, row.Month_ID, row.User_ID, row.Year_ID, row.Donation_Date, row.LastUpdate }, "Web_DonMas");
+                                                            select D, row => new object[] { row.BookHolder_MemberID, row.OwnerName, row.OwnerCName, row.Book_No, row.Book_Owner, row.Batch_No, row.Amount, row.Batch_Amt, row.Month_ID, row.User_ID, row.Year_ID, row.Donation_Date, row.Last_Update }, "Web_DonMas");
             }
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -111,7 +111,7 @@ namespace SolvoRio.DonationSys.WebManagement
                     dm.User_ID = dt.Rows[i]["User_ID"].ToString().Trim();
                     dm.Year_ID = new short?(Convert.ToInt16(dt.Rows[i]["Year_ID"].ToString().Trim()));
                     dm.Donation_Date = new DateTime?(Convert.ToDateTime(dt.Rows[i]["Donation_Date"].ToString().Trim()));
-                    dm.LastUpdate = new DateTime?(Convert.ToDateTime(dt.Rows[i]["Last_Update"].ToString().Trim()));
+                    dm.Last_Update = new DateTime?(Convert.ToDateTime(dt.Rows[i]["Last_Update"].ToString().Trim()));
                     // Status "A" together with AcceptedByAdmin set to now records that the batch
                     // was accepted at transfer time.
                     dm.Status = "A";

@@ -134,7 +134,7 @@ namespace SolvoRio.DonationSys.WebManagement
                     // Count() runs its own query against the database, separate from the one that
                     // fills the table.
                     if (query.Count() > 0)
-                        dTable = SolvoRio.DonationSys.MemberManagement.ConvertDataTable.ToADOTable(query, (DM) => { return new object[] { DM.BookHolder_MemberID, DM.Month_ID, DM.Year_ID, DM.Batch_No, DM.CreatedBy, DM.CreatedDate, DM.ApprovedBy, DM.ApprovedDate, DM.Status, DM.SubmitDate, DM.BookNo, DM.CollectedAmount, DM.BankIn_Date, DM.BankIn_Time }; }, "Web_DonMas");
+                        dTable = SolvoRio.DonationSys.MemberManagement.ConvertDataTable.ToADOTable(query, (DM) => { return new object[] { DM.BookHolder_MemberID, DM.Month_ID, DM.Year_ID, DM.Batch_No, DM.CreatedBy, DM.CreatedDate, DM.ApprovedBy, DM.ApprovedDate, DM.Status, DM.SubmittedDate, DM.Book_No, DM.Amount, DM.BankIn_Date, DM.BankIn_Time }; }, "Web_DonMas");
                 }
                 else
                 {
@@ -148,7 +148,7 @@ namespace SolvoRio.DonationSys.WebManagement
                     // If no batch matches, dTable stays an empty, unnamed table. That empty table
                     // is what gets added below.
                     if (query.Count() > 0)
-                        dTable = SolvoRio.DonationSys.MemberManagement.ConvertDataTable.ToADOTable(query, (DM) => { return new object[] { DM.BookHolder_MemberID, DM.Month_ID, DM.Year_ID, DM.Batch_No, DM.CreatedBy, DM.CreatedDate, DM.ApprovedBy, DM.ApprovedDate, DM.Status, DM.SubmitDate, DM.BookNo, DM.CollectedAmount, DM.BankIn_Date, DM.BankIn_Time }; }, "Web_DonMas");
+                        dTable = SolvoRio.DonationSys.MemberManagement.ConvertDataTable.ToADOTable(query, (DM) => { return new object[] { DM.BookHolder_MemberID, DM.Month_ID, DM.Year_ID, DM.Batch_No, DM.CreatedBy, DM.CreatedDate, DM.ApprovedBy, DM.ApprovedDate, DM.Status, DM.SubmittedDate, DM.Book_No, DM.Amount, DM.BankIn_Date, DM.BankIn_Time }; }, "Web_DonMas");
                 }
 
                 // Reset clears every table and relation from earlier loads, so repeated calls

@@ -1,0 +1,14 @@
+INSERT INTO [dbo].[Branch] ([Code], [Description]) VALUES ('MY', 'Malaysia Head Office');
+INSERT INTO [dbo].[Branch] ([Code], [Description]) VALUES ('KL', 'Kuala Lumpur');
+INSERT INTO [dbo].[Branch] ([Code], [Description]) VALUES ('PG', 'Penang');
+INSERT INTO [dbo].[FundCode] ([CODE], [DESCRIPTION], [IS_TAXEXEMPTION], [IS_VOLUNTEERFUND]) VALUES ('F01', 'General Fund', 0, 0);
+INSERT INTO [dbo].[FundCode] ([CODE], [DESCRIPTION], [IS_TAXEXEMPTION], [IS_VOLUNTEERFUND]) VALUES ('F02', 'Medical Aid Fund', 1, 0);
+INSERT INTO [dbo].[FundCode] ([CODE], [DESCRIPTION], [IS_TAXEXEMPTION], [IS_VOLUNTEERFUND]) VALUES ('F03', 'Education Fund', 1, 0);
+INSERT INTO [dbo].[FundCode] ([CODE], [DESCRIPTION], [IS_TAXEXEMPTION], [IS_VOLUNTEERFUND]) VALUES ('F04', 'Disaster Relief Fund', 0, 0);
+INSERT INTO [dbo].[FundCode] ([CODE], [DESCRIPTION], [IS_TAXEXEMPTION], [IS_VOLUNTEERFUND]) VALUES ('V01', 'Volunteer Activity Fund', 0, 1);
+INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('BC', 'MBB', 'Maybank');
+INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('BC', 'CIMB', 'CIMB Bank');
+INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('BC', 'PBB', 'Public Bank');
+INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('PT', 'Cash', 'Cash');
+INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('PT', 'Cheque', 'Cheque');
+INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('PT', 'Bank', 'Bank In');

@@ -1,0 +1,13 @@
+using System.Data.Linq.Mapping;
+
+namespace SolvoRio.DonationSys.MemberManagement
+{
+    [Table(Name = "dbo.Upload_MemberGroupItm")]
+    public class Upload_MemberGroupItm
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string Donor_MemberID { get; set; }
+        [Column] public string BookHolder_MemberID { get; set; }
+        [Column] public string Operation { get; set; }
+    }
+}

@@ -22,5 +22,11 @@ start_stub() {
 db=000_SolvoRioDonationSys/Database
 start_stub SqlServer 14330 .data/solvolia.db "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
 start_stub WebService 14380 .data/website.db
+# the mail stand-in's certificate, made once and trusted by Mono through the user store under .data/config
+if [ ! -f .data/smtp.pem ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=127.0.0.1 -days 3650 -keyout .data/smtp.key -out .data/smtp.pem 2>/dev/null
+  XDG_CONFIG_HOME=$PWD/.data/config cert-sync --user .data/smtp.pem >/dev/null
+fi
+start_stub Smtp 14325 .data/outbox .data/smtp.pem .data/smtp.key
 
-mono bin/Release/net48/SolvoRio.DonationSys.exe
+XDG_CONFIG_HOME=$PWD/.data/config mono bin/Release/net48/SolvoRio.DonationSys.exe

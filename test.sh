@@ -29,6 +29,11 @@ start_stub() {
 db=000_SolvoRioDonationSys/Database
 start_stub SqlServer 14330 "$work/solvolia.db" "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
 start_stub WebService 14380 "$work/website.db"
+# the mail stand-in's certificate, trusted by Mono through a user store in the work folder; tests read SMTP_OUTBOX
+openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=127.0.0.1 -days 2 -keyout "$work/smtp.key" -out "$work/smtp.pem" 2>/dev/null
+XDG_CONFIG_HOME=$work/config cert-sync --user "$work/smtp.pem" >/dev/null
+start_stub Smtp 14325 "$work/outbox" "$work/smtp.pem" "$work/smtp.key"
+export XDG_CONFIG_HOME=$work/config SMTP_OUTBOX=$work/outbox
 
 xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   "$out/SolvoRio.DonationSys.Tests.dll" -noshadow "$@" 2>&1 | tee "$work/xunit.log"

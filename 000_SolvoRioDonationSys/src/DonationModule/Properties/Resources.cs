@@ -1,0 +1,15 @@
+using System.Drawing;
+
+namespace SolvoRio.DonationSys.DonationModule.Properties
+{
+    /// <summary>The module's button images. The image files are missing: each is a blank 24x24 placeholder.</summary>
+    internal static class Resources
+    {
+        internal static Bitmap disk_blue => new Bitmap(24, 24);
+        internal static Bitmap document_delete => new Bitmap(24, 24);
+        internal static Bitmap document_edit => new Bitmap(24, 24);
+        internal static Bitmap document_new => new Bitmap(24, 24);
+        internal static Bitmap exit24x24x => new Bitmap(24, 24);
+        internal static Bitmap forbidden => new Bitmap(24, 24);
+    }
+}

@@ -27,6 +27,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuWeb.DropDownItems.Add("Submitted Donations", null, (s, e) => OpenChild(new WebManagement.SubmittedDonList()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");

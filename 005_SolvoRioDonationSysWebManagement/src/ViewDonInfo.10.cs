@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
 
-using SolvoRio.Library.Resources;
 
 namespace SolvoRio.DonationSys.WebManagement
 {

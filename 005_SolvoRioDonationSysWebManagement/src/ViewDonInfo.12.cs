@@ -2,12 +2,8 @@ namespace SolvoRio.DonationSys.WebManagement
 {
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using SolvoRio.Common.Utils;
-    using SolvoRio.DonationSys.Common;
-    using SolvoRio.DonationSys.HelpTool;
     using SolvoRio.DonationSys.MemberManagement;
     using SolvoRio.Library;
-    using SolvoRio.Library.Resources;
     using System.Configuration;
     using System.Data.Linq;
     using System.Windows.Forms;

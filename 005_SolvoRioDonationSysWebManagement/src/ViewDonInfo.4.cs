@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.Linq;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.Library.Resources;
 
 namespace SolvoRio.DonationSys.WebManagement
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.WebManagement.DonationManagement;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.Library.Resources;
 
 namespace SolvoRio.DonationSys.WebManagement
 {

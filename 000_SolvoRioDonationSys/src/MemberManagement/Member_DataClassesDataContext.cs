@@ -14,6 +14,20 @@ namespace SolvoRio.DonationSys.MemberManagement
 
         public Member_DataClassesDataContext(string connection) : base(connection, mappingSource) { }
 
+        /// <summary>
+        /// SolvoLiaGeneric writes a row on a context of its own while a screen's context still holds that row as
+        /// changed: a conflict found on submit takes the database's values as the originals and submits again.
+        /// </summary>
+        public override void SubmitChanges(ConflictMode failureMode)
+        {
+            try { base.SubmitChanges(failureMode); }
+            catch (ChangeConflictException)
+            {
+                ChangeConflicts.ResolveAll(RefreshMode.KeepCurrentValues);
+                base.SubmitChanges(failureMode);
+            }
+        }
+
         public Table<Member_PersonalProfile> Member_PersonalProfiles { get { return GetTable<Member_PersonalProfile>(); } }
         public Table<Book> Books { get { return GetTable<Book>(); } }
         public Table<Batch> Batches { get { return GetTable<Batch>(); } }

@@ -75,8 +75,7 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
          else if (DonorType == "Edit")
          {
              // Edit mode needs the caller to have marked exactly one row of Web_DonDtls with
-             // SELECT = true before the form loads. This must run before LoadListing below, which
-             // rebuilds that table and resets every SELECT to false.
+             // SELECT = true before the form loads; Save reads that row again.
              DataRow[] dr = this.DBDataSet.Tables["Web_DonDtls"].Select("SELECT = '" + true + "'");
              this.lookUpDonorMemID.EditValue = dr[0]["Donor_MemberID"].ToString();
              // The donor is the key of the row being edited, so it is locked in Edit mode and only
@@ -91,7 +90,6 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
          }
 
 
-            LoadListing();
             LoadLookupDonorID_Pop();
         }
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SolvoRio.DonationSys
@@ -27,6 +28,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -58,6 +60,24 @@ namespace SolvoRio.DonationSys
         {
             int index = string.IsNullOrEmpty(key) ? -1 : this.ribbon.TabPages.IndexOfKey(key);
             this.ribbon.SelectedIndex = index < 0 ? 0 : index;
+        }
+
+        /// <summary>
+        /// Asks for the book holder and, for an existing batch, its batch number, month and year,
+        /// and opens the book holder's donation entry: a new batch when no batch number is given.
+        /// </summary>
+        void OpenBookHolderEntry()
+        {
+            string[] k = AskKeys("Book Holder Donation Entry", "Member ID :", "Batch No (existing batch) :", "Month :", "Year :");
+            if (k == null) return;
+            int batch;
+            using (var db = new MemberManagement.Member_DataClassesDataContext(MemberManagement.SolvoLiaGeneric.SolvoLiaDB))
+            {
+                if (!db.Member_PersonalProfiles.Any(p => p.MemberID == k[0])) { MessageBox.Show("Member " + k[0] + " not found."); return; }
+                if (k[1] != "" && !(int.TryParse(k[1], out batch) && db.Batches.Any(b => b.BH_MemID == k[0] && b.Batch_No == batch)))
+                { MessageBox.Show("Batch " + k[1] + " of member " + k[0] + " not found."); return; }
+            }
+            OpenChild(k[1] == "" ? new DonationModule.NewDonationEntries_BH(k[0]) : new DonationModule.NewDonationEntries_BH(k[0], k[1], k[2], k[3]));
         }
 
         /// <summary>

@@ -382,12 +382,12 @@ namespace SolvoRio.DonationSys.DonationModule
 
                 _infoDoc.BankIn_DateTime = bankindt;
             
-                // With no path entered, the record is saved without an attachment. FileType is set
-                // only by update_attachment, not here.
+                // With no path entered, the record is saved without an attachment.
                 if (txtImagePath.Text != "")
                 {
                     file = FileToByteArray(txtImagePath.Text);
                     _infoDoc.Attachments = file;
+                    _infoDoc.FileType = Path.GetExtension(txtImagePath.Text);
                 }
 
                 Save_Key.EntryMode = "NEW";

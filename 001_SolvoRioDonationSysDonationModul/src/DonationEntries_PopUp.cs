@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using System.Data.Linq.Mapping;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraTabbedMdi; 
 using DevExpress.XtraEditors; 
 using SolvoRio.DonationSys.MemberManagement;
 using Configuration = System.Configuration;
-using DBLayer = SolvoRio.Library_DBLayer;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -619,7 +617,7 @@ namespace SolvoRio.DonationSys.DonationModule
                                 adddiscrepancy(addamt);
                             }
 
-                        _infoDonFund = DonFund_DBClass.Init_FieldName();
+                        _infoDonFund = DonFund_DBClass.Update_FieldName(dtRow);
 
                         _infoDonFund.Amount = RA_InputEditor.Get_NumericValue(txtAmt_Pop);
                         _infoDonFund.Remark = "";
@@ -627,8 +625,9 @@ namespace SolvoRio.DonationSys.DonationModule
 
                         Save_Key.CodeID = _infoDonFund.Fund_Code.ToString().Trim();
                         Save_Key.Job_No = _infoDonFund.ID.ToString().Trim();
-                        Save_Key.EntryMode = "NEW";
+                        Save_Key.EntryMode = "EDIT";
                         Save_Key = DonFund_DBClass.Set_TableKey(Save_Key);
+                        DonFund_DBClass.SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoDonFund);
                     }
                 }
             }
@@ -747,7 +746,7 @@ namespace SolvoRio.DonationSys.DonationModule
                         _infoDonMFund.Month_Remark = "";
                         _infoDonMFund.LastUpdate = DateTime.Now;
 
-                        Save_Key.Job_No = _infoDonFund.ID.ToString().Trim();
+                        Save_Key.Job_No = _infoDonMFund.ID.ToString().Trim();
                         Save_Key.EntryMode = "EDIT";
                         Save_Key = DonMFund_DBClass.Set_TableKey(Save_Key);
 

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 
-using SolvoRio.Library_DBLayer;
 using SolvoRio.Library_Resources;
 using SolvoRio.SolvoLia.ApplClass;
 using SolvoRio.SolvoLia;
@@ -614,8 +613,8 @@ namespace SolvoRio.DonationSys.DonationModule
             BatchNo = RA_InputEditor.Get_StringValue(this.txtBatchNo);
             MemberID = RA_InputEditor.Get_StringValue(this.txtMemID);
 
-            // This Load_DonFund overload has no fund code, so the first row here can belong to any
-            // fund of this donor in the batch. Only that row and its amount are removed.
+            // This Load_DonFund overload has no fund code, so it loads every fund of this donor in
+            // the batch. Each row is removed, its amount added back and its fund's total refreshed.
             if (!Donation_GetTableRecord.Load_DonFund(BatchNo, MemberID, DonorID, ref Trx_DBLayer))
             {
                 return blnRetStat;
@@ -623,12 +622,13 @@ namespace SolvoRio.DonationSys.DonationModule
 
             DataRow myRow;
             DataRow[] foundRows = Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.DonFund].Select();
-            if (foundRows.Length > 0)
+            foreach (DataRow fundRow in foundRows)
             {
                 decimal amt;
-                amt = RA_DBColumn<decimal>.FormatValue(foundRows[0]["Amount"], "");
+                amt = RA_DBColumn<decimal>.FormatValue(fundRow["Amount"], "");
+                string fundCode = fundRow["Fund_Code"].ToString().Trim();
 
-                myRow = foundRows[0];
+                myRow = fundRow;
                 myRow.Delete();
 
                 //(1)Save Data
@@ -638,7 +638,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 }
                 //Tax Reciept Calculate and discrepancy/ included masking
                 adddiscrepancy(amt);               
- 
+                UpdateDonMFund(fundCode);
             }
 
 

@@ -19,14 +19,9 @@ using DevExpress.XtraBars;
 using SolvoRio.Library_Resources;
 using SolvoRio.SolvoLia.ApplClass;
 using SolvoRio.SolvoLia.Donation_BaseClass;
-using SolvoRio.SolvoLia.Donation_AppClass.AppClass_Donation;
 using SolvoRio.DonationSys.MemberManagement; 
 
-using SolvoRio.DonationSys.RefTable_ApplClass.RefTable_Maintanance_BaseClass;
 
-using SolvoRio.DonationSys.DBSystem_ApplClass.DBSystem_And_Table_ApplClass;
-using SolvoRio.DonationSys.DonationDataEntry.BaseClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
 
 
 namespace SolvoRio.DonationSys.DonationModule
@@ -582,6 +577,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     // counts as banked.
                     deductamount = (Decimal)d_attachment.Amount;
                     db.Web_DocAttachments.DeleteOnSubmit(d_attachment);
+                    db.SubmitChanges();
                     deductdiscrepancy(deductamount);
                 }
                 else

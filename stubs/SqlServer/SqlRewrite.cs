@@ -146,6 +146,8 @@ static class Sql
             else if (u == "SCOPE_IDENTITY") x.T = "last_insert_rowid";
             else if (x.K == K.Var && x.T.ToUpperInvariant() is "@@IDENTITY" or "@@ROWCOUNT")
                 x.T = x.T.Length == 10 ? "last_insert_rowid()" : "changes()";
+            else if (x.K == K.Str && x.T.ToLowerInvariant() is "'true'" or "'false'" && At(t, Prev(t, i)).T is "=" or "<>" or "!="
+                && sc.ByName(At(t, Prev(t, Prev(t, i))).B)?.Name == "bit") x.T = x.T.Length == 6 ? "1" : "0"; // bit = 'false'
             else if (x.T == "+" && (IsStr(t, Prev(t, i), true, sc, prm) || IsStr(t, n, false, sc, prm))) x.T = "||";
         }
         while (pend.Count > 0) t.Add(new Tok(K.Op, " LIMIT " + pend.Pop().lim));

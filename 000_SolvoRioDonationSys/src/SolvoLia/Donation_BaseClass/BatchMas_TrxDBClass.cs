@@ -1,0 +1,4 @@
+namespace SolvoRio.SolvoLia.Donation_BaseClass
+{
+    public class BatchMas_TrxDBClass : BatchMas_BaseClass { }
+}

@@ -1,0 +1,4 @@
+namespace SolvoRio.SolvoLia.Donation_BaseClass
+{
+    public class Batch_TrxDBClass : Batch_BaseClass { }
+}

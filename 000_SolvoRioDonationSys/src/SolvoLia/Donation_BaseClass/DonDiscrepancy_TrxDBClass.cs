@@ -1,0 +1,4 @@
+namespace SolvoRio.SolvoLia.Donation_BaseClass
+{
+    public class DonDiscrepancy_TrxDBClass : DonDiscrepancy_BaseClass { }
+}

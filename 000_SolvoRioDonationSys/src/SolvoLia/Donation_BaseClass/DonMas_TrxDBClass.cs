@@ -1,0 +1,4 @@
+namespace SolvoRio.SolvoLia.Donation_BaseClass
+{
+    public class DonMas_TrxDBClass : DonMas_BaseClass { }
+}

@@ -1,0 +1,4 @@
+namespace SolvoRio.SolvoLia.Donation_BaseClass
+{
+    public class Web_DocAttachments_TrxDBClass : Web_DocAttachments_BaseClass { }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SolvoRio.DonationSys
@@ -27,6 +28,8 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
+            this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -67,6 +70,16 @@ namespace SolvoRio.DonationSys
         {
             form.MdiParent = this;
             form.Show();
+        }
+
+        private void OpenWebMember()
+        {
+            string[] keys = AskKeys("Web Member", "Member ID :");
+            if (keys == null) return;
+            bool allowed = false;
+            if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
+                OpenChild(new WebManagement.EditWebMember(keys[0], ref allowed));
+            else MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
         }
 
         /// <summary>

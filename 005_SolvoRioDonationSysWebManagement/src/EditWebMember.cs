@@ -1336,6 +1336,7 @@ namespace SolvoRio.DonationSys.WebManagement
             this.lookupState.Properties.NullText = "";
             this.lookupState.Size = new System.Drawing.Size(108, 20);
             this.lookupState.TabIndex = 15;
+            this.lookupState.EditValueChanged += new System.EventHandler(this.lookupState_EditValueChanged);
             // 
             // xtraTabPage_Company
             // 

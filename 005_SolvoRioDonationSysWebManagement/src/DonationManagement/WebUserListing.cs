@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SolvoRio.DonationSys.MemberManagement;
+using EditWebUserProfile = SolvoRio.DonationSys.WebManagement.EditWebMember;
 
 namespace SolvoRio.DonationSys.WebManagement.DonationManagement
 {

@@ -473,3 +473,38 @@ CREATE TABLE [dbo].[Web_DonMFund] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
+
+CREATE TABLE [dbo].[Receipt] (
+    [ReceiptNo] nvarchar(30) NOT NULL PRIMARY KEY,
+    [Batch_No] int,
+    [BookHolder_MemberID] nvarchar(20),
+    [Donor_MemberID] nvarchar(20),
+    [Name] nvarchar(100),
+    [IC_No] nvarchar(30),
+    [Amount] decimal(18,2),
+    [IS_TAXEXEMPTION] bit,
+    [Branch_ID] nvarchar(20),
+    [Generated_By] nvarchar(50),
+    [Generated_Date] datetime,
+    [Printed_Counter] int,
+    [Amended_Counter] int
+)
+GO
+
+CREATE TABLE [dbo].[Amend_Receipt] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Receipt_No] nvarchar(30),
+    [NewReceipt_No] nvarchar(30),
+    [Batch_No] nvarchar(20),
+    [Fund_Code] nvarchar(20),
+    [Amended_Amount] decimal(18,2),
+    [Amended_For] nvarchar(255),
+    [Amended_By] nvarchar(50),
+    [Amended_Date] datetime,
+    [Is_ChangeDonor] bit,
+    [Is_ChangeDonorDtl] bit,
+    [Is_ChangeFundAmt] bit,
+    [Is_ChangeFundCode] bit,
+    [Branch_ID] nvarchar(20)
+)
+GO

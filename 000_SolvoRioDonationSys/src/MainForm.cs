@@ -29,6 +29,7 @@ namespace SolvoRio.DonationSys
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
             this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
+            this.mnuReceipts.DropDownItems.Add("Amend Receipt", null, (s, e) => OpenAmendReceipt());
             this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
             this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
@@ -81,6 +82,19 @@ namespace SolvoRio.DonationSys
                 { MessageBox.Show("Batch " + k[1] + " of member " + k[0] + " not found."); return; }
             }
             OpenChild(k[1] == "" ? new DonationModule.NewDonationEntries_BH(k[0]) : new DonationModule.NewDonationEntries_BH(k[0], k[1], k[2], k[3]));
+        }
+
+        /// <summary>
+        /// Asks for a receipt number and opens the receipt's amendment with the receipt's row.
+        /// </summary>
+        void OpenAmendReceipt()
+        {
+            string[] k = AskKeys("Amend Receipt", "Receipt No :");
+            if (k == null) return;
+            var db = Library_Resources.Appl_TableKey.Get_DBConnect_Global();
+            if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
+            { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
+            OpenChild(new Reporting_Receipts.Forms.AmendReceiptForm(db.DBDataset.Tables["CheckReceiptNo"].Rows[0]));
         }
 
         /// <summary>

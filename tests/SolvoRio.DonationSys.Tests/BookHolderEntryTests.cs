@@ -33,7 +33,7 @@ namespace SolvoRio.DonationSys.Tests
         static decimal Discrepancy(string h) { return Convert.ToDecimal(Scalar("SELECT Amount FROM DonDiscrepancy WHERE BookHolder_MemberID = @p0", h)); }
 
         /// <summary>Ticks the row of the grid view whose field holds the value, through the check column's editor.</summary>
-        static void Tick(GridView view, string field, object value)
+        internal static void Tick(GridView view, string field, object value)
         {
             for (int i = 0; i < view.RowCount; i++)
                 if (view.GetDataRow(i)[field].ToString() == value.ToString())

@@ -16,7 +16,7 @@ using SolvoRio.DonationSys.MemberManagement;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 using SolvoRio.DonationSys.Report_DBClass;
 using SolvoRio.DonationSys.RefTable_ApplClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
+using SolvoRio.SolvoLia.Donation_BaseClass;
 
 namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
 {
@@ -538,7 +538,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                 }
 
                 if (!Receipt_LoadTable.LoadAmendReceipt(ref Trx_DBLayer)) return;
-                _infoAmendReceipt = AmendReceipt_DBClass.InitFields();
+                _infoAmendReceipt = AmendReceipt_DBClass.Init_FieldName();
                 _infoAmendReceipt.Receipt_No = rcpno2;
                 _infoAmendReceipt.Amended_For = RA_InputEditor.Get_StringValue(txtReasonAmendment);
                 _infoAmendReceipt.Amended_By = "ADMIN";
@@ -665,7 +665,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
 
 
                     string desrcpno = rcplength + "-A";
-                    _infoReceipt = Receipt_DBClass.InitFields();
+                    _infoReceipt = Receipt_DBClass.Init_FieldName();
 
                     if (dr.Length > 0)
                     {
@@ -697,7 +697,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                         // values are taken from the row read beforehand.
                         DataRow del = dr[0];
                         del.Delete();
-                        if (!Receipt_DBClass.Delete_DBAdapter(SolvoRio.DonationSys.Report_DBClass.SolvoLia_TableInfo.Receipt, ref Trx_DBLayer)) return;
+                        if (!Receipt_DBClass.DeleteRecord_DBAdapter(SolvoRio.DonationSys.Report_DBClass.SolvoLia_TableInfo.Receipt, ref Trx_DBLayer)) return;
 
                     }
 
@@ -711,7 +711,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
 
                         DataRow del = qry2[0];
                         del.Delete();
-                        if (!Receipt_DBClass.Delete_DBAdapter(SolvoRio.DonationSys.Report_DBClass.SolvoLia_TableInfo.Receipt, ref Trx_DBLayer)) return;
+                        if (!Receipt_DBClass.DeleteRecord_DBAdapter(SolvoRio.DonationSys.Report_DBClass.SolvoLia_TableInfo.Receipt, ref Trx_DBLayer)) return;
 
                     }
 
@@ -783,7 +783,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
             string bookholderid = RA_DBColumn<string>.FormatValue(dr[0]["BookHolder_MemberID"],"");
             bool taxexe2 = RA_DBColumn<bool>.FormatValue(dr[0]["IS_TAXEXEMPTION"],"");
 
-            if (!Receipt_LoadTable.LoadUpdateAmendReceipt2(taxexe.ToString(), bookholderid, TDonorMemID, batchno.ToString(), ref Trx_DBLayer)) return;
+            if (!Receipt_LoadTable.LoadUpdateAmendReceipt2(taxexe.ToString(), bookholderid, RA_DBColumn<string>.FormatValue(dr[0]["Donor_MemberID"], ""), batchno.ToString(), ref Trx_DBLayer)) return;
             DataRow[] receipt = Trx_DBLayer.DBDataset.Tables["receipt2"].Select();
 
             
@@ -797,10 +797,9 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                         {
                             _infoReceipt = Receipt_DBClass.Update_FieldName(receipt[0]);
                             _infoReceipt.Amount += differ;                            
-                            Save_Key.EntryMode = "EDIT";
                             //create amend receipt
                             InsertAmendReceipt(differ, RA_DBColumn<string>.FormatValue(receipt[0]["ReceiptNo"], ""));
-                            updatereceiptkey(receipt);
+                            Save_Key.EntryMode = "EDIT";
                             dr[0].BeginEdit();
                             if (!isamendreceipt(RA_DBColumn<string>.FormatValue(dr[0]["ReceiptNo"], "")))
                             {
@@ -838,7 +837,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                                 if (!Receipt_LoadTable.LoadAmendBranchID(RA_DBColumn<string>.FormatValue(dr[0]["BookHolder_MemberID"],""), ref Trx_DBLayer)) return;
                                 DataRow[] dr2 = Trx_DBLayer.DBDataset.Tables["BranchID"].Select();
                                
-                                _infoReceipt = Receipt_DBClass.InitFields();
+                                _infoReceipt = Receipt_DBClass.Init_FieldName();
                                 _infoReceipt.Amount = differ;
                                 _infoReceipt.Batch_No = RA_DBColumn<int>.FormatValue(dr[0]["Batch_No"], 0);
                                 _infoReceipt.BookHolder_MemberID = RA_DBColumn<string>.FormatValue(dr[0]["BookHolder_MemberID"], "");
@@ -877,7 +876,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                         if (receipt.Length > 0)
                         {
                             _infoReceipt = Receipt_DBClass.Update_FieldName(receipt[0]);
-                            _infoReceipt.Amount += differ;
+                            _infoReceipt.Amount -= differ;
                             Save_Key.EntryMode = "EDIT";
                             Save_Key.Rec_Counter = _infoReceipt.ReceiptNo.Trim();
                             Save_Key = Receipt_DBClass.Set_TableKey(Save_Key);
@@ -1112,7 +1111,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                         }
                         else
                         {
-                            _infoDonFund = DonFund_DBClass.InitFields();
+                            _infoDonFund = DonFund_DBClass.Init_FieldName();
                             _infoDonFund.Batch_No = RA_DBColumn<int>.FormatValue(dr[0]["Batch_No"],0);
                             _infoDonFund.Branch_ID = RA_DBColumn<string>.FormatValue(dr2[0]["Branch_ID"],"");
                             _infoDonFund.Donor_MemberID = RA_DBColumn<string>.FormatValue(dr[0]["Donor_MemberID"],"");
@@ -1154,7 +1153,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                             {
                                 DataRow del = dfund[0];
                                 del.Delete();
-                                if (!DonFund_DBClass.Delete_DBAdapter(SolvoLia_TableInfo.DonFund, ref Trx_DBLayer)) return;
+                                if (!DonFund_DBClass.DeleteRecord_DBAdapter(SolvoLia_TableInfo.DonFund, ref Trx_DBLayer)) return;
                             }
                             if (dondis.Length > 0 && ddtl.Length > 0 && dmfund.Length > 0 && dmas.Length > 0)
                             {

@@ -1,0 +1,128 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using SolvoRio.DonationSys.Reporting_Receipts.Forms;
+using Xunit;
+
+namespace SolvoRio.DonationSys.Tests
+{
+    public class AmendReceiptTests
+    {
+        const int Batch = 2025011;
+
+        /// <summary>
+        /// Book holder h's batch: donor h1 gives F01 30 and F04 20 (receipt h+"R1", not tax-exempt,
+        /// 50), donor h2 gives V01 10; the discrepancy stands at -60.
+        /// </summary>
+        static string Seed(string h)
+        {
+            foreach (var m in new[] { h, h + "1", h + "2" })
+                Db.Exec("INSERT INTO Member_PersonalProfile (MemberID, Name, ChineseName, IC_No, Branch_ID) VALUES (@p0, @p1, @p2, @p3, 'KL')", m, "Name " + m, "C" + m, "IC" + m);
+            Db.Exec("INSERT INTO Batch (Batch_No, Month, Year, BH_MemID, Book_No, Status) VALUES (@p0, 1, 2025, @p1, 'K', 'S')", Batch, h);
+            foreach (var f in new[] { new object[] { h + "1", "F01", 30 }, new object[] { h + "1", "F04", 20 }, new object[] { h + "2", "V01", 10 } })
+            {
+                Db.Exec("INSERT INTO MemberGroupItm (BookHolder_MemberID, Donor_MemberID, Book_No) VALUES (@p0, @p1, 'K')", h, f[0]);
+                Db.Exec("INSERT INTO DonFund (Batch_No, BookHolder_MemberID, Donor_MemberID, Fund_Code, Amount, Month_ID, Year_ID) VALUES (@p0, @p1, @p2, @p3, @p4, 1, '2025')", Batch, h, f[0], f[1], f[2]);
+                Db.Exec("INSERT INTO DonMFund (Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt) VALUES (@p0, @p1, @p2, @p3)", Batch, h, f[1], f[2]);
+            }
+            Db.Exec("INSERT INTO DonDtl (Batch_No, BookHolder_MemberID, Donor_MemberID, Amount, Month_ID, Year_ID) VALUES (@p0, @p1, @p2, 50, 1, '2025'), (@p0, @p1, @p3, 10, 1, '2025')", Batch, h, h + "1", h + "2");
+            Db.Exec("INSERT INTO DonMas (Batch_No, BookHolder_MemberID, Amount, Month_ID, Year_ID) VALUES (@p0, @p1, 60, 1, 2025)", Batch, h);
+            Db.Exec("INSERT INTO DonDiscrepancy (BookHolder_MemberID, Amount, Download_Status) VALUES (@p0, -60, 'N')", h);
+            Db.Exec("INSERT INTO Receipt (ReceiptNo, Batch_No, BookHolder_MemberID, Donor_MemberID, Name, IC_No, Amount, IS_TAXEXEMPTION, Branch_ID, Printed_Counter) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 50, 0, 'KL', 0)",
+                h + "R1", Batch, h, h + "1", "Name " + h + "1", "IC" + h + "1");
+            return h + "R1";
+        }
+
+        static AmendReceiptForm Open(MainForm main, string receiptNo)
+        {
+            Ui.Keys(receiptNo);
+            Ui.Menu(main, "Receipts", "Amend Receipt");
+            return Ui.Child<AmendReceiptForm>(main);
+        }
+
+        static T Get<T>(object form, string name) { return Ui.Get<T>(form, name); }
+        static void Click(object form, string button) { Get<SimpleButton>(form, button).PerformClick(); Ui.Pump(); }
+        static decimal Amount(string sql, params object[] v) { return Convert.ToDecimal(Db.Scalar(sql, v)); }
+
+        /// <summary>Ticks the fund line in the lower grid, opens it with Edit and saves the amount in the popup.</summary>
+        static void EditFund(AmendReceiptForm f, string fund, decimal amount)
+        {
+            BookHolderEntryTests.Tick(Get<GridView>(f, "gridView2"), "Fund_Code", fund);
+            Click(f, "btnEdit");
+            Get<TextEdit>(f, "txtAmount_Pop").EditValue = amount;
+            Click(f, "SelectButPop");
+        }
+
+        [Fact]
+        public void TheFormShowsTheReceiptItsDonorAndFundLines_TheSameAmountIsRefused()
+        {
+            Ui.Run(main =>
+            {
+                var f = Open(main, Seed("ARA"));
+                Assert.Equal("ARAR1", Get<TextEdit>(f, "txtReceiptNo").Text);
+                Assert.Equal("ARA1", Get<TextEdit>(f, "txtDonorMemID").Text);
+                Assert.Equal("Name ARA1", Get<TextEdit>(f, "txtName").Text);
+                Assert.Equal("CARA1", Get<TextEdit>(f, "txtChineseName").Text);
+                Assert.Equal(50m, Convert.ToDecimal(Get<TextEdit>(f, "txtAmount").EditValue));
+                Assert.Equal(2, Get<GridView>(f, "gridView1").RowCount);
+                var funds = Get<GridView>(f, "gridView2");
+                Assert.Equal(new object[] { "F01", "F04", "V01" }, new[] { 0, 1, 2 }.Select(i => funds.GetRowCellValue(i, "Fund_Code")));
+                Assert.Equal(50m, Convert.ToDecimal(Get<TextEdit>(f, "txtNewAmount").EditValue));
+                EditFund(f, "F01", 30);
+                Assert.Equal("Please enter new Amount", Dialogs.Last);
+                Ui.Keys("NOSUCH");
+                Ui.Menu(main, "Receipts", "Amend Receipt");
+                Assert.Equal("Receipt NOSUCH not found.", Dialogs.Last);
+            });
+        }
+
+        [Fact]
+        public void ChangeTheDonor_MovesTheReceiptDetailAndFundsToTheNewDonor_AndLogsIt()
+        {
+            Ui.Run(main =>
+            {
+                var f = Open(main, Seed("ARB"));
+                Get<LookUpEdit>(f, "lookUpMemberID").EditValue = "ARB2";
+                Assert.Equal("Name ARB2", Get<TextEdit>(f, "txtNewName").Text);
+                Click(f, "simpleButton3");
+                Assert.Equal("Receipt updated successful!", Dialogs.Last);
+                Assert.Equal("ARB2", Db.Scalar("SELECT Donor_MemberID FROM Receipt WHERE ReceiptNo = 'ARBR1'"));
+                Assert.Equal("Name ARB2", Db.Scalar("SELECT Name FROM Receipt WHERE ReceiptNo = 'ARBR1'"));
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DonFund WHERE Donor_MemberID = 'ARB1'")));
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DonDtl WHERE Donor_MemberID = 'ARB1'")));
+                Assert.Equal(true, Db.Scalar("SELECT Is_ChangeDonor FROM Amend_Receipt WHERE Receipt_No = 'ARBR1'"));
+                Assert.True(f.IsDisposed);
+            });
+        }
+
+        [Theory]
+        [InlineData("ARC", "F01", 45, 15)]
+        [InlineData("ARD", "V01", 10, 10)]
+        [InlineData("ARE", "F01", 10, -20)]
+        [InlineData("ARF", "F04", 0, -20)]
+        public void AFundAmountChange_MovesEveryTotalByTheDifference_RenamesTheReceipt_AndLogsIt(string h, string fund, int after, int differ)
+        {
+            Ui.Run(main =>
+            {
+                string no = Seed(h);
+                decimal fundBefore = Amount("SELECT Fund_Amt FROM DonMFund WHERE BookHolder_MemberID = @p0 AND Fund_Code = @p1", h, fund);
+                EditFund(Open(main, no), fund, after);
+                Assert.Equal("Successfully update record", Dialogs.Last);
+                Assert.Equal(50m + differ, Amount("SELECT Amount FROM Receipt WHERE ReceiptNo = @p0", no + "-A"));
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Receipt WHERE ReceiptNo = @p0", no)));
+                Assert.Equal(after == 0 ? 0 : 1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DonFund WHERE Donor_MemberID = @p0 AND Fund_Code = @p1", h + "1", fund)));
+                if (after != 0) Assert.Equal(after, Amount("SELECT Amount FROM DonFund WHERE Donor_MemberID = @p0 AND Fund_Code = @p1", h + "1", fund));
+                Assert.Equal(50m + differ, Amount("SELECT Amount FROM DonDtl WHERE Donor_MemberID = @p0", h + "1"));
+                Assert.Equal(fundBefore + differ, Amount("SELECT Fund_Amt FROM DonMFund WHERE BookHolder_MemberID = @p0 AND Fund_Code = @p1", h, fund));
+                Assert.Equal(60m + differ, Amount("SELECT Amount FROM DonMas WHERE BookHolder_MemberID = @p0", h));
+                Assert.Equal(-60m + differ, Amount("SELECT Amount FROM DonDiscrepancy WHERE BookHolder_MemberID = @p0", h));
+                var log = Db.Rows("SELECT * FROM Amend_Receipt WHERE Receipt_No = @p0", no);
+                Assert.Equal(1, log.Rows.Count);
+                Assert.Equal(no + "-A", log.Rows[0]["NewReceipt_No"]);
+                Assert.Equal((decimal)differ, log.Rows[0]["Amended_Amount"]);
+                Assert.Equal(fund, log.Rows[0]["Fund_Code"]);
+            });
+        }
+    }
+}

@@ -31,6 +31,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
             this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
+            this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");

@@ -5,14 +5,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using SolvoRio.DonationSys.MemberManagement;
 using SolvoRio.Library.DBLayer;
-using SolvoRio.Library.Resources;
 
 namespace SolvoRio.DonationSys.DonationModule
 {

@@ -8,18 +8,12 @@ namespace SolvoRio.DonationSys.DonationModule
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.Card;
-    using DevExpress.XtraGrid.Views.Card.ViewInfo;
-    using DevExpress.XtraGrid.Views.Layout;
-    using DevExpress.XtraGrid.Views.Layout.ViewInfo;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraEditors.Controls;
 
     using SolvoRio.DonationSys.MemberManagement;
     using SolvoRio.Library.DBLayer;
 
-    using SolvoRio.SolvoLia.BaseClass;
 
 
 

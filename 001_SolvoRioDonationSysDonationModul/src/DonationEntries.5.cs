@@ -143,11 +143,17 @@ namespace SolvoRio.DonationSys.DonationModule
                             return;
                         }
 
-                // Convert.ToInt64 throws FormatException on empty or non-numeric text, so the
-                // amount box must hold a whole number here.
-                if (Convert.ToInt64(txtAmt_Pop.Text.ToString()) < 0)
+                if (Convert.ToDecimal(txtAmt_Pop.Text.ToString()) < 0)
                 {
                     System.Windows.Forms.MessageBox.Show("please enter amount before saving!", "SAVE", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else if (DBChecking())
+                {
+                    UpdateDonMas();
+                    UpdateBatchMas();
+                    LoadBatchMas();
+                    LoadGrid();
+                    CloseButtonPop_Click(sender, e);
                 }
             }
         }
@@ -210,8 +216,8 @@ namespace SolvoRio.DonationSys.DonationModule
             {
                 // Relations are cleared before the tables, because DataSet refuses to remove a
                 // table that takes part in a relation; the grid then gets no data source.
-                DBDataSet.Relations.Clear();
-                DBDataSet.Tables.Clear();
+                DBDataSetGrid.Relations.Clear();
+                DBDataSetGrid.Tables.Clear();
                 gridListing.DataSource = DBDataSet.Tables["TableGrid"];
             }
             else

@@ -9,14 +9,12 @@ using System.Data.SqlTypes;
 using System.Configuration;
 
 /* Using DevExpress Libraries */
-using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
@@ -24,8 +22,6 @@ using DevExpress.Utils;
 /* Using SolvoLia Defined Libraries */
 using SolvoRio.SolvoLia.ApplClass;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.DonationSys.RefTable_ApplClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
 
 #endregion
@@ -170,10 +166,8 @@ namespace SolvoRio.DonationSys.DonationModule
 
         private void LoadBatchMas()
         {
-            if (txtMemID.Text != "")
+            if (txtMemID.Text != "" && txtBatchNo.Text != "")
             {
-                // Convert.ToInt32 throws FormatException if txtBatchNo is empty or not numeric, so
-                // the batch number must be filled in before this runs.
                 Batch batch = db.Batches.Where(id => id.Batch_No == System.Convert.ToInt32(txtBatchNo.Text)).FirstOrDefault();
                 BatchMa batchma = db.BatchMas.Where(id => id.Batch_No == System.Convert.ToInt32(txtBatchNo.Text)
                                              && id.Book_Owner == txtMemID.Text.Trim()).FirstOrDefault();

@@ -69,6 +69,8 @@ namespace DevExpress.XtraGrid
                 {
                     value.GridControl = this;
                     if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                    var gv = value as GridView;
+                    if (gv != null) gv.FocusedRowChanged += (s, e) => { if (gv == View) ShowDetail(); };
                 }
                 Rebind();
             }
@@ -78,10 +80,36 @@ namespace DevExpress.XtraGrid
         public ItemCollection<RepositoryItem> RepositoryItems { get; } = new ItemCollection<RepositoryItem>();
 
         internal bool Initializing { get { return init; } }
-        internal void Rebind() { if (!init) View?.Bind(); }
+        internal void Rebind() { if (!init) { View?.Bind(); ShowDetail(); } }
+
+        /// <summary>The first level under it: its view shows, below the master rows, the child rows
+        /// (by RelationName) of the focused master row.</summary>
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        GridControl detail;
+
+        void ShowDetail()
+        {
+            var node = LevelTree.Nodes.FirstOrDefault();
+            if (node == null || View == null) return;
+            if (detail == null)
+            {
+                detail = new GridControl { Dock = DockStyle.Bottom, Height = Height / 2 };
+                Controls.Add(detail);
+                detail.MainView = node.LevelTemplate;
+            }
+            var r = View.FocusedRow as DataRowView;
+            detail.DataSource = r != null && r.Row.Table.ChildRelations.Contains(node.RelationName) ? r.CreateChildView(node.RelationName) : null;
+        }
 
         public void BeginInit() { init = true; }
         public void EndInit() { init = false; Rebind(); }
+    }
+
+    public class GridLevelNode
+    {
+        public BaseView LevelTemplate { get; set; }
+        public string RelationName { get; set; }
+        public ItemCollection<GridLevelNode> Nodes { get; } = new ItemCollection<GridLevelNode>();
     }
 
     public class GridSummaryItem
@@ -348,6 +376,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public DataRow GetFocusedDataRow() { return GetDataRow(focused); }
+
+        internal object FocusedRow { get { return focused >= 0 && focused < rows.Count ? rows[focused] : null; } }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {

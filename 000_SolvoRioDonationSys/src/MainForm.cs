@@ -32,6 +32,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
             this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
+            this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -82,6 +83,19 @@ namespace SolvoRio.DonationSys
             if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
                 OpenChild(new WebManagement.EditWebMember(keys[0], ref allowed));
             else MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
+        }
+
+        /// <summary>
+        /// An empty batch number is a new entry, of this month unless a month and year are given.
+        /// </summary>
+        private void OpenDonationByDonor()
+        {
+            string[] keys = AskKeys("Donation Entries by Donor", "Donor Member ID :", "Book Holder Member ID :", "Batch No (existing) :", "Month :", "Year :");
+            if (keys == null) return;
+            if (!new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
+                MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
+            else OpenChild(new DonationModule.DonationEntries_byDonor(keys[0], keys[1], keys[2], "", keys[3] != "" ? keys[3] : DateTime.Today.Month.ToString(),
+                keys[4] != "" ? keys[4] : DateTime.Today.Year.ToString()));
         }
 
         /// <summary>

@@ -3,17 +3,12 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using SolvoRio.Library.Resources;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.DonationSys.RefTable_ApplClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.SolvoLia.Donation_BaseClass;
 using SolvoRio.SolvoLia.ApplClass;
 
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 
 namespace SolvoRio.DonationSys.DonationModule

@@ -7,7 +7,6 @@ using System.Data.Linq;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SolvoRio.DonationSys.MemberManagement;
 
 namespace SolvoRio.DonationSys.DonationModule

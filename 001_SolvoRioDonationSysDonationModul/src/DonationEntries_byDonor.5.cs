@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
 using SolvoRio.Library.DBLayer;
-using SolvoRio.SolvoLia.Donation_ApplClass;
-using SolvoRio.SolvoLia.Donation.DataAccess;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.DonationSys.RefTable_ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.Library.Resources;
 
 namespace SolvoRio.DonationSys.DonationModule
 {
@@ -126,7 +122,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 b_return = false;
                 MessageBox.Show("Fund Code cannot empty");
             }
-            else if (Convert.ToDecimal(txtAmt_Pop.Text) == 0)
+            else if (txtAmt_Pop.Text == "" || Convert.ToDecimal(txtAmt_Pop.Text) == 0)
             {
                 b_return = false;
                 MessageBox.Show("Please key in new amount");

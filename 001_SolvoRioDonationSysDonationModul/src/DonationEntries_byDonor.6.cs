@@ -3,11 +3,7 @@ using System.Linq;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SolvoRio.SolvoLia.Donation.RefTable;
-using SolvoRio.SolvoLia.Member;
-using SolvoRio.SolvoLia.Donation;
 using SolvoRio.Library.DBLayer;
-using SolvoRio.SolvoLia.Donation.SQL;
 using System.Data.Linq;
 using SolvoRio.DonationSys.MemberManagement;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 
-using SolvoRio.DonationSys.RefTable_ApplClass;
-using SolvoRio.SolvoLia.Donation_BaseClass;
 
 
 namespace SolvoRio.DonationSys.DonationModule

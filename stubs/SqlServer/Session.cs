@@ -120,7 +120,11 @@ sealed class Session(TcpClient client, string file, Schema schema)
             if (!r.End) r.U8();
             bool ok;
             if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && ps.Count > 0)
+            {   // a SET inside sp_executesql lasts for that call only, as in SQL Server
+                var (f, b) = (fmtOnly, browse);
                 ok = Exec(w, ps[0].v as string ?? "", ps.Skip(2).ToDictionary(p => p.name, p => p.v, StringComparer.OrdinalIgnoreCase), 0xFF);
+                (fmtOnly, browse) = (f, b);
+            }
             else
             {
                 w.Error(2812, $"Could not find stored procedure '{proc}'."); ok = false;

@@ -31,6 +31,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
             this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
+            this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");

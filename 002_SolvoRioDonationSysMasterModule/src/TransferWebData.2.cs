@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.SqlClient;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoLia_ClassLib;
 using System.Linq;
 using System.Diagnostics;
 using DevExpress.XtraEditors;
@@ -18,7 +17,6 @@ namespace SolvoRio.DonationSys.MasterModule
 {
     public partial class TransferWebData : Form
     {
-        private System.ComponentModel.IContainer components = null;
         string lblMsg = "";
         WebClient client = new WebClient();
         DataSet DBDataSet = new DataSet();

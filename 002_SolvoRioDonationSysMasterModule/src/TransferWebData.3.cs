@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.Linq;
 
-using SolvoRio.DonationSys.Master_BaseClass;
-using SolvoRio.DonationSys.Master_ApplClass;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 
 namespace SolvoRio.DonationSys.MasterModule

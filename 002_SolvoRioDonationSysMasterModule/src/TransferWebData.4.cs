@@ -20,16 +20,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 
 using SolvoRio.Library.DBLayer;
-using SolvoRio.Library.Resources;
 
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.DonationSys.Master_BaseClass;
-using SolvoRio.DonationSys.Donation_LookupForm;
-using SolvoRio.DonationSys.Master_ApplClass;
-using SolvoRio.DonationSys.SolvoLia_ClassLib;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 
 #endregion

@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using SolvoRio.DonationSys.SolvoLia_ClassLib.BaseClass;
 using SolvoRio.DonationSys;
 using SolvoRio.DonationSys.MemberManagement;
 
@@ -274,6 +273,7 @@ namespace SolvoRio.DonationSys.MasterModule
                 // The new template is saved through SolvoLiaGeneric, not the db context used for
                 // the lookup above.
                 SolvoLiaGeneric.Insert(dst);
+                dcounter = dcounter + 1;
             }
             catch (Exception ex)
             {

@@ -6,8 +6,6 @@ using System.Data.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.Utils;
-using SolvoRio.DonationSys.Master_ApplClass;
-using SolvoRio.DonationSys.Master_BaseClass;
 using SolvoRio.DonationSys.MemberManagement;
 
 namespace SolvoRio.DonationSys.MasterModule

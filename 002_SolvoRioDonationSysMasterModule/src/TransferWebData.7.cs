@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.DonationSys.SolvoLia_ClassLib;
-using SolvoRio.Library.DbLayer;
 
 namespace SolvoRio.DonationSys.MasterModule
 {

@@ -33,6 +33,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
             this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
             this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
+            this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");

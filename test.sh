@@ -12,6 +12,7 @@ trap cleanup EXIT
 dotnet build tests/SolvoRio.DonationSys.Tests -c Release -nologo -v q || exit 1
 out=tests/SolvoRio.DonationSys.Tests/bin/Release/net48
 config=$out/SolvoRio.DonationSys.Tests.dll.config
+cp 000_SolvoRioDonationSys/App.config "$config" # the build copies it only when App.config is newer
 
 free_port() { python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])'; }
 # start_stub NAME PORT_IN_CONFIG ARGS...: builds stubs/NAME, runs it on a free port, points the config at it.

@@ -12,3 +12,4 @@ INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('BC', 'PBB',
 INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('PT', 'Cash', 'Cash');
 INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('PT', 'Cheque', 'Cheque');
 INSERT INTO [dbo].[TableID] ([TYPE], [CODE], [DESCRIPTION]) VALUES ('PT', 'Bank', 'Bank In');
+INSERT INTO [dbo].[CountryState_Code] ([Descr], [Type]) VALUES ('Malaysia', 'C');

@@ -27,6 +27,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuMaster.DropDownItems.Add("Country/State Setting", null, (s, e) => OpenChild(new MasterModule.Country_StateSetting()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");

@@ -57,14 +57,11 @@ namespace SolvoRio.DonationSys.MasterModule
         {
             DataTable Dt;
             DBDataSet.Tables.Clear();
-            Dt = new DataTable();
+            Dt = new DataTable("CountryState");
 
             var query = from p in db.CountryStates
                         select p;
 
-            // ToADOTable runs only when there are rows. With an empty table Dt stays a new unnamed
-            // DataTable, so the Tables["CountryState"] lookup on the next line returns null. The
-            // grid then gets no source, and later Select calls on that table throw.
             if (query.Count() > 0)
                 Dt = ConvertDataTable.ToADOTable(query, rec => new object[] { query }, "CountryState");
 

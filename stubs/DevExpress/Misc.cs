@@ -171,6 +171,8 @@ namespace DevExpress.XtraTab
                 int i = 0;
                 foreach (var p in owner.all) { if (p == this) break; if (pages.Contains(p)) i++; }
                 pages.Insert(i, this);
+                // Mono shows a page only when the selection changes: one put back at the selected place is selected anew.
+                if (owner.SelectedIndex == i) { owner.SelectedIndex = -1; owner.SelectedTab = this; }
             }
         }
     }

@@ -473,3 +473,10 @@ CREATE TABLE [dbo].[Web_DonMFund] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY
 )
 GO
+
+CREATE TABLE [dbo].[AutoRunNo] (
+    [Branch_ID] nvarchar(10) NOT NULL,
+    [Rec_Type] nvarchar(10) NOT NULL,
+    [Last_No] int NOT NULL
+)
+GO

@@ -28,6 +28,9 @@ namespace SolvoRio.DonationSys
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
             this.mnuMaster.DropDownItems.Add("Country/State Setting", null, (s, e) => OpenChild(new MasterModule.Country_StateSetting()));
+            this.mnuMaster.DropDownItems.Add("New Member", null, (s, e) => OpenNewMember());
+            this.mnuMaster.DropDownItems.Add("Edit Member", null, (s, e) => OpenMemberListing("EDIT"));
+            this.mnuMaster.DropDownItems.Add("Delete Member", null, (s, e) => OpenMemberListing("DELETE"));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -59,6 +62,22 @@ namespace SolvoRio.DonationSys
         {
             int index = string.IsNullOrEmpty(key) ? -1 : this.ribbon.TabPages.IndexOfKey(key);
             this.ribbon.SelectedIndex = index < 0 ? 0 : index;
+        }
+
+        private void OpenNewMember()
+        {
+            bool lTrue = false;
+            var form = new MasterModule.NewMemberRegister(ref lTrue);
+            if (lTrue) OpenChild(form);
+            else MessageBox.Show("The database cannot be reached.", "New Member");
+        }
+
+        private void OpenMemberListing(string mode)
+        {
+            bool found = false;
+            var form = new MasterModule.MemberListingForm(mode, ref found);
+            if (found) OpenChild(form);
+            else MessageBox.Show("There is no member yet.", form.Text);
         }
 
         /// <summary>

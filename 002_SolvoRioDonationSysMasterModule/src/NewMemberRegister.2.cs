@@ -20,7 +20,6 @@ namespace SolvoRio.DonationSys.MasterModule
 {
     public partial class NewMemberRegister : Form
     {
-        private IContainer components           = null;
         private DBMethods SystemAccess          = new DBMethods();
         private DBMethods DBTable_Access        = new DBMethods();
         private DataSet DBDataset               = new DataSet();
@@ -102,6 +101,7 @@ namespace SolvoRio.DonationSys.MasterModule
             //check first - individual / Company
             xtraTabPage_Individual.PageVisible = true;
             xtraTabPage_Company.PageVisible    = false;
+            rdoMemberType.SelectedIndex        = 0;
 
             xtraTabPage_Individual.Focus();
 
@@ -159,7 +159,7 @@ namespace SolvoRio.DonationSys.MasterModule
 
         private void LoadLookupMemID()
         {
-            DataTable dt            = new DataTable();
+            DataTable dt            = new DataTable { Columns = { "MemberID" } };
 
             // In EDIT mode the member being edited is excluded from its own lookup, compared on
             // the trimmed text of txtMemberID at the moment this query runs.
@@ -179,7 +179,7 @@ namespace SolvoRio.DonationSys.MasterModule
                           }).Distinct();
 
                 // Count() sends a separate query to the database before the conversion enumerates
-                // q1 again; when nothing matches, dt stays an empty table with no columns.
+                // q1 again.
                 if (q1.Count() > 0)
                 {
                     dt = ConvertDataTable.ToADOTable(q1, rec => new object[] { q1 }, "MemID");
@@ -205,8 +205,7 @@ namespace SolvoRio.DonationSys.MasterModule
                 }
             }
 
-            // A blank row is always appended so the lookup can be left empty. If no member
-            // matched, dt has no columns and this row has no column to hold its value.
+            // A blank row is always appended so the lookup can be left empty.
             dt.Rows.Add(new object[] { "" });
 
             // The data source and columns are cleared before SetLookupEditor rebuilds them, so a

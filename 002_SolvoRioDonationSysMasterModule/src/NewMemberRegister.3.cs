@@ -7,15 +7,6 @@ using System.Windows.Forms;
 using SolvoRio.DonationSys.MemberManagement;
 using SolvoRio.Library_Resources;
 
-using Btn_OK = SolvoRio.Library_Resources.Button.Infrastructure.Btn_OK;
-using Btn_Cancel = SolvoRio.Library_Resources.Button.Infrastructure.Btn_Cancel;
-using Lb_ = SolvoRio.Library_Resources.Label.Infrastructure.Lb_;
-using CHK = SolvoRio.Library_Resources.RA_Components.CheckRegister;
-using Txt = SolvoRio.Library_Resources.RA_Components.TextRegister;
-using Lkp = SolvoRio.Library_Resources.RA_Components.LookupTableRegister;
-using Err = SolvoRio.Library_Resources.RA_Components.RA_ErrorProviderData;
-using CNty = SolvoRio.Library_Resources.RA_Components.RA_Countries;
-using Variables = SolvoRio.Library_Resources.Utilities.RA_GlobalVariables;
 
 namespace SolvoRio.DonationSys.MasterModule
 {

@@ -13,14 +13,11 @@ using SolvoRio.Library_Resources;
 
 using SolvoRio.DonationSys.MemberManagement;
 
-using GlobalClass_Security;
-using SolvoRio.DonationSys.SolvoLia;
-using SolvoRio.DonationSys.Master_Applications;
 
 
 namespace SolvoRio.DonationSys.MasterModule
 {
-    public partial class NewMemberRegister : DevExpress.XtraEditors.XtraForm
+    public partial class NewMemberRegister : Form
     {
         #region DXValidationProvider
         /// <summary>

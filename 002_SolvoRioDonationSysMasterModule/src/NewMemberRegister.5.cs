@@ -119,9 +119,7 @@ namespace SolvoRio.DonationSys.MasterModule
                 Field.Country = lookupCO_Country.Text;
                 Field.Tel_No_O = txtCO_Tel.Text;
                 Field.Fax = txtCO_Fax.Text;
-                // Mobile is filled from the fax textbox, so both columns end up holding the same
-                // value.
-                Field.Mobile = txtCO_Fax.Text;
+                Field.Mobile = txtCO_Extension.Text;
                 Field.Email = txtCO_Email.Text;
                 Field.Status = txtStatus.Text.ToString().Trim();
                 Field.Branch_ID =lookUpBranch.EditValue.ToString().Trim();

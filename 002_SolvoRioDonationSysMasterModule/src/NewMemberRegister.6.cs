@@ -8,13 +8,10 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using SolvoRio.DonationSys.ApplCodeList;
 using SolvoRio.Library_Resources;
-using SolvoRio.Library_BaseClass;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
 using SolvoRio.DonationSys.SolvoLia_ClassLib;
-using SolvoRio.DonationSys.Lookup;
 using DevExpress.XtraEditors.Repository;
 #endregion
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.Master_ApplClass;
 using SolvoRio.Library_Resources;
-using SolvoRio.DonationSys.Master_BaseClass;
 using System.IO;
 
 

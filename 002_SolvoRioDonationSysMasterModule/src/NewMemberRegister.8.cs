@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using SolvoRio.Library_Resources;
-using SolvoRio.DonationSys.Donation_LookupForm;
 using DevExpress.XtraGrid;
 
 namespace SolvoRio.DonationSys.MasterModule

@@ -1,11 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using SolvoRio.Library_Resources;
-using SolvoRio.Library_Resources.WinControl;
-using SolvoRio.DonationSys.SolvoLia_ClassLib.ComFunc;
-using SolvoRio.DonationSys.Master_BaseClass.DB;
-using SolvoRio.DonationSys.Master_BaseClass.Appl;
-using SolvoRio.DonationSys.Master_ApplClass;
 using SolvoRio.DonationSys.SolvoLia_ClassLib;
 using DevExpress.XtraEditors;
 using SolvoRio.Library.DBLayer;

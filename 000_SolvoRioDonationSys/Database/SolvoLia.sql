@@ -508,3 +508,10 @@ CREATE TABLE [dbo].[Amend_Receipt] (
     [Branch_ID] nvarchar(20)
 )
 GO
+
+CREATE TABLE [dbo].[AutoRunNo] (
+    [Branch_ID] nvarchar(10) NOT NULL,
+    [Rec_Type] nvarchar(10) NOT NULL,
+    [Last_No] int NOT NULL
+)
+GO

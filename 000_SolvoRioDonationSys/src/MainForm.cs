@@ -30,6 +30,10 @@ namespace SolvoRio.DonationSys
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
             this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
             this.mnuReceipts.DropDownItems.Add("Amend Receipt", null, (s, e) => OpenAmendReceipt());
+            this.mnuMaster.DropDownItems.Add("Country/State Setting", null, (s, e) => OpenChild(new MasterModule.Country_StateSetting()));
+            this.mnuMaster.DropDownItems.Add("New Member", null, (s, e) => OpenNewMember());
+            this.mnuMaster.DropDownItems.Add("Edit Member", null, (s, e) => OpenMemberListing("EDIT"));
+            this.mnuMaster.DropDownItems.Add("Delete Member", null, (s, e) => OpenMemberListing("DELETE"));
             this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
             this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
@@ -67,6 +71,22 @@ namespace SolvoRio.DonationSys
         {
             int index = string.IsNullOrEmpty(key) ? -1 : this.ribbon.TabPages.IndexOfKey(key);
             this.ribbon.SelectedIndex = index < 0 ? 0 : index;
+        }
+
+        private void OpenNewMember()
+        {
+            bool lTrue = false;
+            var form = new MasterModule.NewMemberRegister(ref lTrue);
+            if (lTrue) OpenChild(form);
+            else MessageBox.Show("The database cannot be reached.", "New Member");
+        }
+
+        private void OpenMemberListing(string mode)
+        {
+            bool found = false;
+            var form = new MasterModule.MemberListingForm(mode, ref found);
+            if (found) OpenChild(form);
+            else MessageBox.Show("There is no member yet.", form.Text);
         }
 
         /// <summary>

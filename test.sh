@@ -4,6 +4,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+export LANG=en_MY.UTF-8   # the office's locale: amounts in RM, dates as dd/MM/yyyy
 work=$(mktemp -d)
 pids=()
 cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null; done; rm -rf "$work"; }

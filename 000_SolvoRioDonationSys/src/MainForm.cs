@@ -40,6 +40,7 @@ namespace SolvoRio.DonationSys
             this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
             this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
             this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
+            this.mnuDonation.DropDownItems.Add("Walk-in Donations", null, (s, e) => OpenChild(new DonationModule.Walkin()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");

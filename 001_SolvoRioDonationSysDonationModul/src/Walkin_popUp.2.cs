@@ -108,7 +108,7 @@ namespace SolvoRio.DonationSys.DonationModule
             Boolean bValue = true;
             // The description is copied from FundCodes at save time; an unknown code leaves
             // Fund_Desc1 null.
-            var Fund_Desc= from fc in db.FundCodes where fc.CODE == lookUpFundCode.EditValue.ToString() select fc.DESCRIPTION;
+            var Fund_Desc= from fc in db.FundCodes where fc.CODE == Convert.ToString(lookUpFundCode.EditValue) select fc.DESCRIPTION;
             var Fund_Desc1 = Fund_Desc.FirstOrDefault();
             string Branch ="";
             // Branch is optional and saves as an empty string when nothing is picked.

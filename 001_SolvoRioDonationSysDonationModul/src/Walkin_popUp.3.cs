@@ -53,7 +53,7 @@ namespace SolvoRio.DonationSys.DonationModule {
                 dondeleteselection = db.WALK_IN_DONDTLs
                          .Where(walkindon => v.selectedlist.Select(x => x.Donor_MemberID).Contains(walkindon.Donor_MemberID) &&
                          v.selectedlist.Select(y => y.BookHolder_MemberID).Contains(walkindon.BookHolder_MemberID) &&
-                         v.selectedlist.Select(z=>z.Batch_No).Contains(walkindon.Batch_No));
+                         v.selectedlist.Select(z=>z.Batch_No).Contains(walkindon.Batch_No) && dr.Select(f => f["Fund_Code"].ToString()).Contains(walkindon.Fund_Code));
                 // The query is deferred; Count() runs it here, and it runs again wherever
                 // dondeleteselection is read later.
                 if (dondeleteselection.Count() != 0)

@@ -36,7 +36,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 }
                 else
                 {
-                    this.Fundgrid.DataSource = this.getfunddtl(don, bh, batchno);
+                    this.Fundgrid.DataSource = getfunddtl(don, bh, batchno);
                     var dbhid = donselection.BookHolder_MemberID;
                     var ddonid = donselection.Donor_MemberID;
                     var dbatchno = donselection.Batch_No;

@@ -3,11 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using SolvoRio.Library.Resources;
 using SolvoRio.Library.DBLayer;
 using SolvoRio.DonationSys.MemberManagement;
 using SolvoRio.DonationSys.RefTable_ApplClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
 using System.Linq.Expressions;
 using System.Linq;
 namespace SolvoRio.DonationSys.DonationModule

@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.DonationSys.Donation_ApplClass;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 using SolvoRio.DonationSys.RefTable_ApplClass;
 

@@ -11,56 +11,12 @@ using System.Linq;
 using SolvoRio.DonationSys.MemberManagement;
 using SolvoRio.Library.DBLayer;
 using DevExpress.XtraGrid.Views.Grid;
-using SolvoRio.Library.Resources;
 using SolvoRio.SolvoLia.Donation_BaseClass;
 
 namespace SolvoRio.DonationSys.DonationModule
 {
     public partial class Walkin_popUp : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.LookUpEdit lookDOnID_Pop;
-        private DevExpress.XtraEditors.TextEdit txtRemark_Pop;
-        private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.LookUpEdit lookUpBranch;
-        private DevExpress.XtraEditors.TextEdit txtBatchNo_Pop;
-        private DevExpress.XtraEditors.LabelControl lblbatch;
-        private DevExpress.XtraEditors.LookUpEdit lookBHID_Pop;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraGrid.GridControl Fundgrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView donfundview;
-        private DevExpress.XtraGrid.Columns.GridColumn FundSELECT;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit3;
-        private DevExpress.XtraGrid.Columns.GridColumn Fund_Desc;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn67;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn68;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit4;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView10;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn69;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn70;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn71;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn72;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn73;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn74;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn75;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn76;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn77;
-        private DevExpress.XtraEditors.LookUpEdit lookUpFundCode;
-        private DevExpress.XtraEditors.TextEdit txtCName_Pop;
-        private DevExpress.XtraEditors.LabelControl labelControl9;
-        private DevExpress.XtraEditors.SimpleButton DeleteButPop;
-        private DevExpress.XtraEditors.SimpleButton SaveButPop;
-        private DevExpress.XtraEditors.SimpleButton CloseButPop;
-        private DevExpress.XtraEditors.TextEdit txtColAmt_Pop;
-        private DevExpress.XtraEditors.TextEdit txtAmt_Pop;
-        private DevExpress.XtraEditors.TextEdit txtName_Pop;
-        private DevExpress.XtraEditors.LabelControl labelControl22;
-        private DevExpress.XtraEditors.LabelControl labelControl19;
-        private DevExpress.XtraEditors.LabelControl labelControl21;
-        private DevExpress.XtraEditors.LabelControl labelControl17;
-        private DevExpress.XtraEditors.LabelControl labelControl16;
-
         Walkin WalkinDon = new Walkin();
         public DataTable dTable;
         DataSet DBDataSet = new DataSet();
@@ -95,21 +51,5 @@ namespace SolvoRio.DonationSys.DonationModule
         /// rather than held per window.
         /// </summary>
         public static IEnumerable<WALK_IN_DONDTL> dondeleteselection;
-
-        /// <summary>
-        /// Disposes the designer container only when called from Dispose() (disposing is true); on
-        /// the finalizer path managed components are left alone, as the standard dispose pattern
-        /// requires.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // components may be null when no designer component registered with the container, so
-            // the check avoids a NullReferenceException.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

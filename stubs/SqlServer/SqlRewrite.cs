@@ -140,6 +140,20 @@ static class Sql
             {
                 var p = t[Next(t, n)]; p.K = K.Str; p.T = "'" + p.B + "'";
             }
+            else if (u is "OUTER" or "CROSS" && At(t, n).U == "APPLY" && At(t, Next(t, n)).T == "(")
+            {   // x APPLY (SELECT [TOP (1)] cols FROM src AS a WHERE ...) AS b -> [LEFT] JOIN (SELECT cols, a.rowid FROM src AS a) AS b ON b.rowid = (SELECT a.rowid FROM src AS a WHERE ...)
+                int o = Next(t, n), c = Match(t, o), b = Next(t, Next(t, c)), cs = Next(t, Next(t, o)), f = -1, w = c;
+                for (int d = 0, k = cs; k < c; k++)
+                {
+                    d += t[k].T == "(" ? 1 : t[k].T == ")" ? -1 : 0;
+                    if (d == 0 && f < 0 && t[k].U == "FROM") f = k; else if (d == 0 && f >= 0 && w == c && t[k].U is "WHERE" or "ORDER") w = k;
+                }
+                if (At(t, cs).U == "TOP") { cs = Next(t, cs); cs = Next(t, At(t, cs).T == "(" ? Match(t, cs) : cs); }
+                string src = Join(t, f, w), a = t[Prev(t, w)].T, al = t[b].T;
+                var j = Lex($"{(u == "OUTER" ? "LEFT " : "")}JOIN (SELECT {Join(t, cs, f)}, {a}.rowid AS __rid {src}) AS {al} ON {al}.__rid = (SELECT {a}.rowid {src} {Join(t, w, c)})");
+                t.RemoveRange(i, b - i + 1); t.InsertRange(i, j);
+                i--;
+            }
             else if (u == "INSERT" && At(t, n).U != "INTO") x.T = "INSERT INTO";
             else if (u == "DELETE" && At(t, n).U != "FROM") x.T = "DELETE FROM";
             else if (u == "ISNULL" && call) x.T = "ifnull";

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SolvoRio.DonationSys
@@ -27,6 +28,19 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
+            this.mnuReceipts.DropDownItems.Add("Amend Receipt", null, (s, e) => OpenAmendReceipt());
+            this.mnuMaster.DropDownItems.Add("Country/State Setting", null, (s, e) => OpenChild(new MasterModule.Country_StateSetting()));
+            this.mnuMaster.DropDownItems.Add("New Member", null, (s, e) => OpenNewMember());
+            this.mnuMaster.DropDownItems.Add("Edit Member", null, (s, e) => OpenMemberListing("EDIT"));
+            this.mnuMaster.DropDownItems.Add("Delete Member", null, (s, e) => OpenMemberListing("DELETE"));
+            this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
+            this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
+            this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
+            this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
+            this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
+            this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
+            this.mnuDonation.DropDownItems.Add("Walk-in Donations", null, (s, e) => OpenChild(new DonationModule.Walkin()));
             this.mnuWeb.DropDownItems.Add("Submitted Donations", null, (s, e) => OpenChild(new WebManagement.SubmittedDonList()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
@@ -61,6 +75,53 @@ namespace SolvoRio.DonationSys
             this.ribbon.SelectedIndex = index < 0 ? 0 : index;
         }
 
+        private void OpenNewMember()
+        {
+            bool lTrue = false;
+            var form = new MasterModule.NewMemberRegister(ref lTrue);
+            if (lTrue) OpenChild(form);
+            else MessageBox.Show("The database cannot be reached.", "New Member");
+        }
+
+        private void OpenMemberListing(string mode)
+        {
+            bool found = false;
+            var form = new MasterModule.MemberListingForm(mode, ref found);
+            if (found) OpenChild(form);
+            else MessageBox.Show("There is no member yet.", form.Text);
+        }
+
+        /// <summary>
+        /// Asks for the book holder and, for an existing batch, its batch number, month and year,
+        /// and opens the book holder's donation entry: a new batch when no batch number is given.
+        /// </summary>
+        void OpenBookHolderEntry()
+        {
+            string[] k = AskKeys("Book Holder Donation Entry", "Member ID :", "Batch No (existing batch) :", "Month :", "Year :");
+            if (k == null) return;
+            int batch;
+            using (var db = new MemberManagement.Member_DataClassesDataContext(MemberManagement.SolvoLiaGeneric.SolvoLiaDB))
+            {
+                if (!db.Member_PersonalProfiles.Any(p => p.MemberID == k[0])) { MessageBox.Show("Member " + k[0] + " not found."); return; }
+                if (k[1] != "" && !(int.TryParse(k[1], out batch) && db.Batches.Any(b => b.BH_MemID == k[0] && b.Batch_No == batch)))
+                { MessageBox.Show("Batch " + k[1] + " of member " + k[0] + " not found."); return; }
+            }
+            OpenChild(k[1] == "" ? new DonationModule.NewDonationEntries_BH(k[0]) : new DonationModule.NewDonationEntries_BH(k[0], k[1], k[2], k[3]));
+        }
+
+        /// <summary>
+        /// Asks for a receipt number and opens the receipt's amendment with the receipt's row.
+        /// </summary>
+        void OpenAmendReceipt()
+        {
+            string[] k = AskKeys("Amend Receipt", "Receipt No :");
+            if (k == null) return;
+            var db = Library_Resources.Appl_TableKey.Get_DBConnect_Global();
+            if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
+            { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
+            OpenChild(new Reporting_Receipts.Forms.AmendReceiptForm(db.DBDataset.Tables["CheckReceiptNo"].Rows[0]));
+        }
+
         /// <summary>
         /// Opens a screen as an MDI child of the main window.
         /// </summary>
@@ -68,6 +129,29 @@ namespace SolvoRio.DonationSys
         {
             form.MdiParent = this;
             form.Show();
+        }
+
+        private void OpenWebMember()
+        {
+            string[] keys = AskKeys("Web Member", "Member ID :");
+            if (keys == null) return;
+            bool allowed = false;
+            if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
+                OpenChild(new WebManagement.EditWebMember(keys[0], ref allowed));
+            else MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
+        }
+
+        /// <summary>
+        /// An empty batch number is a new entry, of this month unless a month and year are given.
+        /// </summary>
+        private void OpenDonationByDonor()
+        {
+            string[] keys = AskKeys("Donation Entries by Donor", "Donor Member ID :", "Book Holder Member ID :", "Batch No (existing) :", "Month :", "Year :");
+            if (keys == null) return;
+            if (!new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
+                MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
+            else OpenChild(new DonationModule.DonationEntries_byDonor(keys[0], keys[1], keys[2], "", keys[3] != "" ? keys[3] : DateTime.Today.Month.ToString(),
+                keys[4] != "" ? keys[4] : DateTime.Today.Year.ToString()));
         }
 
         /// <summary>

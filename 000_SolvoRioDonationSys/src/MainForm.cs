@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SolvoRio.DonationSys
@@ -27,6 +28,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuDonation.DropDownItems.Add("Member Groups", null, (s, e) => OpenMemberGroups());
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -67,6 +69,24 @@ namespace SolvoRio.DonationSys
         {
             form.MdiParent = this;
             form.Show();
+        }
+
+        private void OpenMemberGroups()
+        {
+            string[] keys = AskKeys("Member Groups", "Book holder member ID :");
+            if (keys == null) return;
+            if (keys[0] == "") OpenChild(new DonationModule.MemberGroupEntries());
+            else if (IsBookHolder(keys[0])) OpenChild(new DonationModule.MemberGroupEntries(keys[0]));
+        }
+
+        /// <summary>
+        /// True when the member ID is a book holder's; otherwise says so.
+        /// </summary>
+        private bool IsBookHolder(string id)
+        {
+            if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == id && p.Is_BookHolder == true)) return true;
+            MessageBox.Show("No book holder with member ID '" + id + "'.", this.Text);
+            return false;
         }
 
         /// <summary>

@@ -10,11 +10,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using SolvoRio.DonationSys.MemberManagement;
 
-using RARule = SolvoRio.Library_Resources.RA_Rule;
 using RAInput = SolvoRio.Library_Resources.RA_InputEditor;
 using RAConvertDataTable = SolvoRio.DonationSys.MemberManagement.ConvertDataTable;
 using RASetLookupEditor = SolvoRio.DonationSys.MemberManagement.SetLookupEditor;

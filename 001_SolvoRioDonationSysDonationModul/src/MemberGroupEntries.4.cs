@@ -10,21 +10,14 @@ using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 
 
 
-using SolvoRio.Library_Helper;
 using SolvoRio.Library_Resources;
-using SolvoRio.Library_NameClass;
-using SolvoRio.SolvoLia_BaseClass;
 
 using SolvoRio.DonationSys.MemberManagement;
 
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.DonationSys.RefTable_ApplClass;
-using SolvoRio.DonationSys.DonationModule_ApplClass;
 
 namespace SolvoRio.DonationSys.DonationModule
 {
@@ -208,8 +201,8 @@ namespace SolvoRio.DonationSys.DonationModule
                 u.Page_No = dr["Page_No"].ToString().Trim();
                 u.Column_No = dr["Column_No"].ToString().Trim();
                 u.Print_Receipt = dr["Print_Receipt"].ToString().Trim();
-                u.Collector = collector;
-                u.Collector_Remark = txtCollRemark.Text;
+                u.Collector = dr["Collector"] as bool?;
+                u.Collector_Remark = dr["Collector_Remark"] as string;
             }
 
             try

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SolvoRio.DonationSys.RefTable_ApplClass;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.SolvoLia.Donation_BaseClass;
 using SolvoRio.Library.DBLayer;
 using SolvoRio.SolvoLia.ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
@@ -437,6 +435,8 @@ namespace SolvoRio.DonationSys.DonationModule
                 dr[0]["Page_No"] = txtPageNo_Pop.Text.ToString();
                 dr[0]["Column_No"] = txtColumn_Pop.Text.ToString();
                 dr[0]["Print_Receipt"] = txtPrintReceipt.EditValue.ToString();
+                dr[0]["Collector"] = collector;
+                dr[0]["Collector_Remark"] = txtCollRemark.Text;
 
                 UpdateItem(dr[0]);
 

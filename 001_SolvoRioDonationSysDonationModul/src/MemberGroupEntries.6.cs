@@ -5,9 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.DonationSys.RefTable_ApplClass;
 using SolvoRio.Library.DBLayer;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -15,12 +13,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 
 #endregion
 

@@ -14,12 +14,8 @@ using SolvoRio.DonationSys.MemberManagement;
 
 using SolvoRio.DonationSys.DonationModule;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
-using SolvoRio.DonationSys.Donation_ApplClass;
-using SolvoRio.DonationSys.RefTable_ApplClass;
 
-using SolvoRio.SolvoLia.Donation_BaseClass;
 using SolvoRio.SolvoLia.ApplClass;
-using SolvoRio.Library.Resources;
 using System.Linq;
 using System.Data.Linq;
 using System.Linq.Expressions;
@@ -139,8 +135,8 @@ namespace SolvoRio.DonationSys.DonationModule {
         }
 
         /// <summary>
-        /// This overload leaves BHID as an empty string, so the Load handler sets lookUpMemberID to
-        /// "" and then locks it read-only.
+        /// This overload leaves BHID as an empty string, so the Load handler leaves lookUpMemberID
+        /// empty and editable, and the book holder is picked in the form.
         /// </summary>
         public MemberGroupEntries() {
             InitializeComponent();
@@ -163,8 +159,9 @@ namespace SolvoRio.DonationSys.DonationModule {
             DeleteButtonGrid.Enabled = false;
             CancelButtonGrid.Enabled = false;
 
-            // The member comes only from the constructor argument. Making the editor read-only
-            // keeps the user from switching to another member on this form.
+            // A member given to the constructor is fixed. Making the editor read-only keeps the
+            // user from switching to another member on this form.
+            if (BHID == "") return;
             lookUpMemberID.EditValue = BHID;
             lookUpMemberID.Properties.ReadOnly = true;
         }

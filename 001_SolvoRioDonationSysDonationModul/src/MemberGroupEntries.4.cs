@@ -18,6 +18,7 @@ using SolvoRio.Library_Resources;
 using SolvoRio.DonationSys.MemberManagement;
 
 using SolvoRio.DonationSys.DBSystem_ApplClass;
+using SolvoRio.DonationSys.RefTable_ApplClass;
 
 namespace SolvoRio.DonationSys.DonationModule
 {

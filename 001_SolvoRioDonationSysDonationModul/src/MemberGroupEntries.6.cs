@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 using SolvoRio.DonationSys.MemberManagement;
+using SolvoRio.DonationSys.RefTable_ApplClass;
 using SolvoRio.Library.DBLayer;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

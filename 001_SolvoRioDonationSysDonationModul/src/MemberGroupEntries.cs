@@ -14,7 +14,9 @@ using SolvoRio.DonationSys.MemberManagement;
 
 using SolvoRio.DonationSys.DonationModule;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
+using SolvoRio.DonationSys.RefTable_ApplClass;
 
+using SolvoRio.SolvoLia.Donation_BaseClass;
 using SolvoRio.SolvoLia.ApplClass;
 using System.Linq;
 using System.Data.Linq;

@@ -41,6 +41,7 @@ namespace SolvoRio.DonationSys
             this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
             this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
             this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
+            this.mnuDonation.DropDownItems.Add("Donation Templates", null, (s, e) => OpenTemplates());
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -159,6 +160,12 @@ namespace SolvoRio.DonationSys
             if (keys == null) return;
             if (keys[0] == "") OpenChild(new DonationModule.MemberGroupEntries());
             else if (IsBookHolder(keys[0])) OpenChild(new DonationModule.MemberGroupEntries(keys[0]));
+        }
+
+        private void OpenTemplates()
+        {
+            string[] keys = AskKeys("Donation Templates", "Book holder member ID :");
+            if (keys != null && IsBookHolder(keys[0])) OpenChild(new DonationModule.EditSaveTemplateForm(keys[0]));
         }
 
         /// <summary>

@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
 using System.Data.SqlClient;
 using SolvoRio.SolvoLia.ApplClass;
-using RefTableSchemaDataSetTableAdapters;
 using System.Data;
-using DonationAppl;
 using SolvoRio.DonationSys.DBSystem_ApplClass;
 using System.Linq;
-using PrintShareClass;
 using SolvoRio.DonationSys.RefTable_ApplClass;
 using System.Resources;
 using SolvoRio.DonationSys.MemberManagement;
@@ -31,10 +27,6 @@ namespace SolvoRio.DonationSys.DonationModule
             }
         }
 
-        private void FillFundInfo() 
-        {
-                ControlLookupFundCode(DBDataSet.Tables["Level1"].Select());
-        }
         private void btSavePop_Click(object sender, EventArgs e)
         {
             string donorid = "";
@@ -253,8 +245,8 @@ namespace SolvoRio.DonationSys.DonationModule
         private void lookupMemID_EditValueChanged(object sender, EventArgs e)
         {
             txtMemIDPop.EditValue = lookupMemID.EditValue != null ? lookupMemID.EditValue.ToString() : null;
-            // The fund lookup is first filled from all Level1 rows, then narrowed to this donor's
-            // rows. If narrowing throws, the full list remains.
+            // FillFundInfo lists this donor's fund lines, then the fund lookup is narrowed to this
+            // donor's Level1 row. If narrowing throws, the lookup keeps its earlier list.
             FillFundInfo();
             try
             {

@@ -5,17 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.Linq.SqlClient;
 using SolvoRio.DonationSys.MemberManagement;
-using SolvoRio.DonationSys.DBSystem.ApplClass;
-using SolvoRio.DonationSys.RefTable.ApplClass;
-using SolvoRio.DonationSys.DBSystem.DBMessage;
 using SolvoRio.SolvoLia.ApplClass;
-using SolvoRio.SolvoLia.Donation.BaseClass;
-using SolvoRio.SolvoLia.Donation.BaseControls;
 using SolvoRio.Library.DBLayer;
-using SolvoRio.Library.Resources;
-using SolvoRio.Donation.ApplClass.Exchange;
-using SolvoRio.DonationSys.DBSystem.WindowsUI;
-using SolvoRio.SolvoLia.Donation.WindowsUI.ItemExtension;
 using DevExpress.XtraEditors.Repository;
 
 namespace SolvoRio.DonationSys.DonationModule

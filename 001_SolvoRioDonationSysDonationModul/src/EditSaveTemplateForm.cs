@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.DonationSys.MemberManagement;
 using System.Data.SqlClient;
-using SolvoRio.Library.Resources;
 
 namespace SolvoRio.DonationSys.DonationModule {
     public partial class EditSaveTemplateForm:DevExpress.XtraEditors.XtraForm {

@@ -83,7 +83,7 @@ namespace DevExpress.Data
 {
     public enum SummaryItemType { None, Sum, Count }
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Boolean }
+    public enum UnboundColumnType { Bound, Boolean, String }
 
     /// <summary>Rows and fields of a DataSource: DataTable, DataView, DataSet (+ member) or list.</summary>
     internal static class ListData

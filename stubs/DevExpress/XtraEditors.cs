@@ -78,7 +78,7 @@ namespace DevExpress.XtraEditors
     {
         internal readonly RepositoryItem props;
         object value;
-        internal bool updating;
+        internal bool updating, changing;
 
         internal BaseEdit(RepositoryItem p)
         {
@@ -105,7 +105,8 @@ namespace DevExpress.XtraEditors
             EditValueChanging?.Invoke(this, a);
             if (a.Cancel) { ShowValue(); return; }
             value = a.NewValue;
-            ShowValue();
+            changing = true;
+            try { ShowValue(); } finally { changing = false; }
             OnEditValueChanged();
         }
 
@@ -310,6 +311,16 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : PopupBaseEdit
     {
         IBindingList watched;
+        bool textLate;
+
+        /// <summary>A new value's text is told after EditValueChanged (the template dialog reloads its funds on TextChanged).</summary>
+        protected override void OnTextChanged(EventArgs e) { if (changing) textLate = true; else base.OnTextChanged(e); }
+
+        internal override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            if (textLate) { textLate = false; base.OnTextChanged(EventArgs.Empty); }
+        }
 
         public LookUpEdit() : base(new RepositoryItemLookUpEdit()) { }
 

@@ -41,6 +41,7 @@ namespace SolvoRio.DonationSys
             this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
             this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
             this.mnuDonation.DropDownItems.Add("Walk-in Donations", null, (s, e) => OpenChild(new DonationModule.Walkin()));
+            this.mnuReceipts.DropDownItems.Add("Print Receipt", null, (s, e) => OpenReceiptReport());
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
             AddPage("", "Home", "SolvoLia Donation System");
@@ -119,6 +120,25 @@ namespace SolvoRio.DonationSys
             if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
             { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
             OpenChild(new Reporting_Receipts.Forms.AmendReceiptForm(db.DBDataset.Tables["CheckReceiptNo"].Rows[0]));
+        }
+
+        /// <summary>
+        /// Asks for a receipt number and shows the receipt report's preview of that receipt: collector
+        /// from the book holder, name and IC from the receipt, donor ID with the branch.
+        /// </summary>
+        void OpenReceiptReport()
+        {
+            string[] k = AskKeys("Print Receipt", "Receipt No :");
+            if (k == null) return;
+            var db = Library_Resources.Appl_TableKey.Get_DBConnect_Global();
+            if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
+            { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
+            System.Data.DataRow r = db.DBDataset.Tables["CheckReceiptNo"].Rows[0];
+            var ds = new Reporting_Receipts.rptDataSet.dsReceipt();
+            string ic = r["IC_No"].ToString();
+            ds.Receipts.Rows.Add(r["IS_TAXEXEMPTION"], r["Printed_Counter"], r["BookHolder_MemberID"], r["Generated_Date"],
+                r["Donor_MemberID"] + " / " + r["Branch_ID"], r["Name"] + (ic == "" ? "" : " (" + ic + ")"), r["ReceiptNo"], r["Amount"]);
+            using (var report = new Reporting_Receipts.Reports.rptReceipt(ds)) report.ShowPreviewDialog();
         }
 
         /// <summary>

@@ -50,6 +50,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Reports
         {
             this.dtset = dsReport;
             this.InitializeComponent();
+            this.dsReceipt1.Merge(this.dtset);
         }
 
         protected override void Dispose(bool disposing)

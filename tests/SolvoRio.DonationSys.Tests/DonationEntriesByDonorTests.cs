@@ -13,30 +13,25 @@ namespace SolvoRio.DonationSys.Tests
     {
         static bool members;
 
-        static void Insert(string table, string columns, params object[] values)
-        {
-            Db.Exec("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + ")", values);
-        }
-
         /// <summary>The members, and a batch b of month m with its master rows and DDD1's F01 line of 40 when b is given.</summary>
         static void Seed(int b, int m)
         {
             if (!members)
             {
                 const string cols = "MemberID, Name, ChineseName, Status, Group_No, Category, Branch_ID";
-                Insert("Member_PersonalProfile", cols, "DDH1", "DD Holder", "持", "Active", "G8", "Book Holder", "PG");
-                Insert("Member_PersonalProfile", cols, "DDD1", "DD Donor", "捐", "Active", "G8", "Donor", "PG");
-                Insert("Member_PersonalProfile", cols, "DDD2", "DD Alone", "獨", "Active", "G8", "Donor", "PG");
-                Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No", "DDD1", "DDH1", "DDB1");
+                Db.Insert("Member_PersonalProfile", cols, "DDH1", "DD Holder", "持", "Active", "G8", "Book Holder", "PG");
+                Db.Insert("Member_PersonalProfile", cols, "DDD1", "DD Donor", "捐", "Active", "G8", "Donor", "PG");
+                Db.Insert("Member_PersonalProfile", cols, "DDD2", "DD Alone", "獨", "Active", "G8", "Donor", "PG");
+                Db.Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No", "DDD1", "DDH1", "DDB1");
                 members = true;
             }
             if (b == 0) return;
-            Insert("Batch", "Batch_No, Month, Year, BH_MemID, Created_Date", b, m, 2012, "DDH1", new DateTime(2012, m, 3));
-            Insert("BatchMas", "Batch_No, Book_Owner, Amount, Batch_Amt", b, "DDH1", 40m, 40m);
-            Insert("DonMas", "Batch_No, BookHolder_MemberID, Month_ID, Year_ID, Amount, Batch_Amt", b, "DDH1", m, 2012, 40m, 40m);
-            Insert("DonFund", "Batch_No, BookHolder_MemberID, Donor_MemberID, Fund_Code, Fund_Desc, Amount, Month_ID, Year_ID", b, "DDH1", "DDD1", "F01", "General Fund", 40m, m, "2012");
-            Insert("DonMFund", "Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt", b, "DDH1", "F01", 40m);
-            Insert("DonDtl", "Batch_No, BookHolder_MemberID, Donor_MemberID, Amount", b, "DDH1", "DDD1", 40m);
+            Db.Insert("Batch", "Batch_No, Month, Year, BH_MemID, Created_Date", b, m, 2012, "DDH1", new DateTime(2012, m, 3));
+            Db.Insert("BatchMas", "Batch_No, Book_Owner, Amount, Batch_Amt", b, "DDH1", 40m, 40m);
+            Db.Insert("DonMas", "Batch_No, BookHolder_MemberID, Month_ID, Year_ID, Amount, Batch_Amt", b, "DDH1", m, 2012, 40m, 40m);
+            Db.Insert("DonFund", "Batch_No, BookHolder_MemberID, Donor_MemberID, Fund_Code, Fund_Desc, Amount, Month_ID, Year_ID", b, "DDH1", "DDD1", "F01", "General Fund", 40m, m, "2012");
+            Db.Insert("DonMFund", "Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt", b, "DDH1", "F01", 40m);
+            Db.Insert("DonDtl", "Batch_No, BookHolder_MemberID, Donor_MemberID, Amount", b, "DDH1", "DDD1", 40m);
         }
 
         /// <summary>Opens the form from the main window with the keys asked for.</summary>

@@ -13,34 +13,29 @@ namespace SolvoRio.DonationSys.Tests
     {
         static bool members;
 
-        static void Insert(string table, string columns, params object[] values)
-        {
-            Db.Exec("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + ")", values);
-        }
-
         static void Seed(int b, int m)
         {
             if (!members)
             {
                 const string cols = "MemberID, Name, ChineseName, Status, Group_No, Category, Branch_ID";
-                Insert("Member_PersonalProfile", cols, "DEH1", "Holder DE", "持有", "Active", "G7", "Book Holder", "KL");
-                Insert("Member_PersonalProfile", cols, "DED1", "Donor One", "甲", "Active", "G7", "Donor", "KL");
-                Insert("Member_PersonalProfile", cols, "DED2", "Donor Two", "乙", "Active", "G7", "Donor", "KL");
-                Insert("Book", "Book_No, Book_Owner", "DEB1", "DEH1");
-                Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No", "DED1", "DEH1", "DEB1");
-                Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No", "DED2", "DEH1", "DEB1");
+                Db.Insert("Member_PersonalProfile", cols, "DEH1", "Holder DE", "持有", "Active", "G7", "Book Holder", "KL");
+                Db.Insert("Member_PersonalProfile", cols, "DED1", "Donor One", "甲", "Active", "G7", "Donor", "KL");
+                Db.Insert("Member_PersonalProfile", cols, "DED2", "Donor Two", "乙", "Active", "G7", "Donor", "KL");
+                Db.Insert("Book", "Book_No, Book_Owner", "DEB1", "DEH1");
+                Db.Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No", "DED1", "DEH1", "DEB1");
+                Db.Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No", "DED2", "DEH1", "DEB1");
                 members = true;
             }
             if (Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Batch WHERE Batch_No = @p0", b)) > 0) return;
-            Insert("Batch", "Batch_No, Month, Year, BH_MemID, Created_Date", b, m, 2011, "DEH1", new DateTime(2011, m, 3));
-            Insert("BatchMas", "Batch_No, Book_Owner, Amount, Batch_Amt, Last_Update", b, "DEH1", 180m, 180m, new DateTime(2011, m, 20));
-            Insert("DonMas", "Batch_No, BookHolder_MemberID, Month_ID, Year_ID, Amount, Batch_Amt", b, "DEH1", m, 2011, 180m, 180m);
+            Db.Insert("Batch", "Batch_No, Month, Year, BH_MemID, Created_Date", b, m, 2011, "DEH1", new DateTime(2011, m, 3));
+            Db.Insert("BatchMas", "Batch_No, Book_Owner, Amount, Batch_Amt, Last_Update", b, "DEH1", 180m, 180m, new DateTime(2011, m, 20));
+            Db.Insert("DonMas", "Batch_No, BookHolder_MemberID, Month_ID, Year_ID, Amount, Batch_Amt", b, "DEH1", m, 2011, 180m, 180m);
             foreach (var f in new[] { Tuple.Create("DED1", "F01", 100m), Tuple.Create("DED1", "F02", 50m), Tuple.Create("DED2", "F01", 30m) })
-                Insert("DonFund", "Batch_No, BookHolder_MemberID, Donor_MemberID, Fund_Code, Amount", b, "DEH1", f.Item1, f.Item2, f.Item3);
-            Insert("DonMFund", "Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt", b, "DEH1", "F01", 130m);
-            Insert("DonMFund", "Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt", b, "DEH1", "F02", 50m);
-            Insert("DonDtl", "Batch_No, BookHolder_MemberID, Donor_MemberID, Name, ChineseName, Amount", b, "DEH1", "DED1", "Donor One", "甲", 150m);
-            Insert("DonDtl", "Batch_No, BookHolder_MemberID, Donor_MemberID, Name, ChineseName, Amount", b, "DEH1", "DED2", "Donor Two", "乙", 30m);
+                Db.Insert("DonFund", "Batch_No, BookHolder_MemberID, Donor_MemberID, Fund_Code, Amount", b, "DEH1", f.Item1, f.Item2, f.Item3);
+            Db.Insert("DonMFund", "Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt", b, "DEH1", "F01", 130m);
+            Db.Insert("DonMFund", "Batch_No, BookHolder_MemberID, Fund_Code, Fund_Amt", b, "DEH1", "F02", 50m);
+            Db.Insert("DonDtl", "Batch_No, BookHolder_MemberID, Donor_MemberID, Name, ChineseName, Amount", b, "DEH1", "DED1", "Donor One", "甲", 150m);
+            Db.Insert("DonDtl", "Batch_No, BookHolder_MemberID, Donor_MemberID, Name, ChineseName, Amount", b, "DEH1", "DED2", "Donor Two", "乙", 30m);
         }
 
         /// <summary>Picks the holder, the month, the year and the batch, as a user does.</summary>

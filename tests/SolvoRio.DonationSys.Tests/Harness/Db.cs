@@ -28,6 +28,14 @@ namespace SolvoRio.DonationSys.Tests
             using (var connection = Open()) return Command(connection, sql, values).ExecuteNonQuery();
         }
 
+        /// <summary>Inserts one row: the values in the order of the comma-separated columns.</summary>
+        public static int Insert(string table, string columns, params object[] values)
+        {
+            string[] names = new string[values.Length];
+            for (int i = 0; i < values.Length; i++) names[i] = "@p" + i;
+            return Exec("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", names) + ")", values);
+        }
+
         public static object Scalar(string sql, params object[] values)
         {
             using (var connection = Open()) return Command(connection, sql, values).ExecuteScalar();

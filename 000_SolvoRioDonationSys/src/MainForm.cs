@@ -28,6 +28,7 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
+            this.mnuDonation.DropDownItems.Add("Member Groups", null, (s, e) => OpenMemberGroups());
             this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
             this.mnuReceipts.DropDownItems.Add("Amend Receipt", null, (s, e) => OpenAmendReceipt());
             this.mnuMaster.DropDownItems.Add("Country/State Setting", null, (s, e) => OpenChild(new MasterModule.Country_StateSetting()));
@@ -40,7 +41,9 @@ namespace SolvoRio.DonationSys
             this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
             this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
             this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
+            this.mnuDonation.DropDownItems.Add("Donation Templates", null, (s, e) => OpenTemplates());
             this.mnuDonation.DropDownItems.Add("Walk-in Donations", null, (s, e) => OpenChild(new DonationModule.Walkin()));
+            this.mnuReceipts.DropDownItems.Add("Print Receipt", null, (s, e) => OpenReceiptReport());
             this.mnuWeb.DropDownItems.Add("Submitted Donations", null, (s, e) => OpenChild(new WebManagement.SubmittedDonList()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
@@ -123,6 +126,25 @@ namespace SolvoRio.DonationSys
         }
 
         /// <summary>
+        /// Asks for a receipt number and shows the receipt report's preview of that receipt: collector
+        /// from the book holder, name and IC from the receipt, donor ID with the branch.
+        /// </summary>
+        void OpenReceiptReport()
+        {
+            string[] k = AskKeys("Print Receipt", "Receipt No :");
+            if (k == null) return;
+            var db = Library_Resources.Appl_TableKey.Get_DBConnect_Global();
+            if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
+            { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
+            System.Data.DataRow r = db.DBDataset.Tables["CheckReceiptNo"].Rows[0];
+            var ds = new Reporting_Receipts.rptDataSet.dsReceipt();
+            string ic = r["IC_No"].ToString();
+            ds.Receipts.Rows.Add(r["IS_TAXEXEMPTION"], r["Printed_Counter"], r["BookHolder_MemberID"], r["Generated_Date"],
+                r["Donor_MemberID"] + " / " + r["Branch_ID"], r["Name"] + (ic == "" ? "" : " (" + ic + ")"), r["ReceiptNo"], r["Amount"]);
+            using (var report = new Reporting_Receipts.Reports.rptReceipt(ds)) report.ShowPreviewDialog();
+        }
+
+        /// <summary>
         /// Opens a screen as an MDI child of the main window.
         /// </summary>
         public void OpenChild(Form form)
@@ -152,6 +174,30 @@ namespace SolvoRio.DonationSys
                 MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
             else OpenChild(new DonationModule.DonationEntries_byDonor(keys[0], keys[1], keys[2], "", keys[3] != "" ? keys[3] : DateTime.Today.Month.ToString(),
                 keys[4] != "" ? keys[4] : DateTime.Today.Year.ToString()));
+        }
+
+        private void OpenMemberGroups()
+        {
+            string[] keys = AskKeys("Member Groups", "Book holder member ID :");
+            if (keys == null) return;
+            if (keys[0] == "") OpenChild(new DonationModule.MemberGroupEntries());
+            else if (IsBookHolder(keys[0])) OpenChild(new DonationModule.MemberGroupEntries(keys[0]));
+        }
+
+        private void OpenTemplates()
+        {
+            string[] keys = AskKeys("Donation Templates", "Book holder member ID :");
+            if (keys != null && IsBookHolder(keys[0])) OpenChild(new DonationModule.EditSaveTemplateForm(keys[0]));
+        }
+
+        /// <summary>
+        /// True when the member ID is a book holder's; otherwise says so.
+        /// </summary>
+        private bool IsBookHolder(string id)
+        {
+            if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == id && p.Is_BookHolder == true)) return true;
+            MessageBox.Show("No book holder with member ID '" + id + "'.", this.Text);
+            return false;
         }
 
         /// <summary>

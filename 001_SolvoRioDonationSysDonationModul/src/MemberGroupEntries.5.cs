@@ -437,6 +437,8 @@ namespace SolvoRio.DonationSys.DonationModule
                 dr[0]["Page_No"] = txtPageNo_Pop.Text.ToString();
                 dr[0]["Column_No"] = txtColumn_Pop.Text.ToString();
                 dr[0]["Print_Receipt"] = txtPrintReceipt.EditValue.ToString();
+                dr[0]["Collector"] = collector;
+                dr[0]["Collector_Remark"] = txtCollRemark.Text;
 
                 UpdateItem(dr[0]);
 

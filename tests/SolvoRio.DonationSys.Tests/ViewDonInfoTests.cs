@@ -15,31 +15,26 @@ namespace SolvoRio.DonationSys.Tests
     /// and one bank-in slip; hC is in the holder's book but not in the batch.</summary>
     public class ViewDonInfoTests
     {
-        static void Insert(string table, string columns, params object[] values)
-        {
-            Db.Exec("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + ")", values);
-        }
-
         static void Seed(string h, decimal slip, string status = "I")
         {
             const string profile = "MemberID, Name, ChineseName, Email, Branch_ID";
             var day = new DateTime(2024, 5, 20);
-            Insert("Member_PersonalProfile", profile, h, "Holder " + h, "持", h.ToLower() + "@example.com", "KL");
-            Insert("Book", "Book_No, Book_Owner", h + "K", h);
+            Db.Insert("Member_PersonalProfile", profile, h, "Holder " + h, "持", h.ToLower() + "@example.com", "KL");
+            Db.Insert("Book", "Book_No, Book_Owner", h + "K", h);
             foreach (var d in new[] { "A", "B", "C" })
             {
-                Insert("Member_PersonalProfile", profile, h + d, "Donor " + h + d, "捐", "", "KL");
-                Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No, Page_No, Column_No", h + d, h, h + "K", "1", d);
+                Db.Insert("Member_PersonalProfile", profile, h + d, "Donor " + h + d, "捐", "", "KL");
+                Db.Insert("MemberGroupItm", "Donor_MemberID, BookHolder_MemberID, Book_No, Page_No, Column_No", h + d, h, h + "K", "1", d);
             }
-            Insert("Web_DonMas", "BookHolder_MemberID, OwnerName, Book_No, Book_Owner, Batch_No, Month_ID, Year_ID, Amount, Batch_Amt, Donation_Date, Last_Update, SubmittedDate, Status",
+            Db.Insert("Web_DonMas", "BookHolder_MemberID, OwnerName, Book_No, Book_Owner, Batch_No, Month_ID, Year_ID, Amount, Batch_Amt, Donation_Date, Last_Update, SubmittedDate, Status",
                 h, "Holder " + h, h + "K", h, 1, 5, "2024", 80m, 80m, day, day, day, status);
             foreach (var d in new[] { Tuple.Create("A", 50m), Tuple.Create("B", 30m) })
             {
-                Insert("Web_DonDtl", "BookHolder_MemberID, Donor_MemberID, Month_ID, Year_ID, Batch_No, Amount, Branch_ID, Name, ReceiptNo, Remark", h, h + d.Item1, 5, "2024", 1, d.Item2, "KL", "Donor " + h + d.Item1, "", "");
-                Insert("Web_DonFund", "BookHolder_MemberID, Donor_MemberID, Fund_Code, Fund_Desc, Tax, Remark, Amount, Batch_No, Year_ID, Month_ID", h, h + d.Item1, "F01", "General Fund", "False", "", d.Item2, 1, "2024", 5);
+                Db.Insert("Web_DonDtl", "BookHolder_MemberID, Donor_MemberID, Month_ID, Year_ID, Batch_No, Amount, Branch_ID, Name, ReceiptNo, Remark", h, h + d.Item1, 5, "2024", 1, d.Item2, "KL", "Donor " + h + d.Item1, "", "");
+                Db.Insert("Web_DonFund", "BookHolder_MemberID, Donor_MemberID, Fund_Code, Fund_Desc, Tax, Remark, Amount, Batch_No, Year_ID, Month_ID", h, h + d.Item1, "F01", "General Fund", "False", "", d.Item2, 1, "2024", 5);
             }
-            Insert("Web_DonMFund", "BookHolder_MemberID, Batch_No, Year_ID, Month_ID, Fund_Code, Fund_Desc, Month_Remark, Fund_Amt", h, 1, "2024", 5, "F01", "General Fund", "", 80m);
-            Insert("Web_DocAttachments", "Book_Owner, Month_ID, Year_ID, Batch_No, Amount, Type, Doc_No, Bank_ID, BankIn_DateTime, Remark", h, 5, "2024", 1, slip, "Bank", "S1", "MBB", day, "");
+            Db.Insert("Web_DonMFund", "BookHolder_MemberID, Batch_No, Year_ID, Month_ID, Fund_Code, Fund_Desc, Month_Remark, Fund_Amt", h, 1, "2024", 5, "F01", "General Fund", "", 80m);
+            Db.Insert("Web_DocAttachments", "Book_Owner, Month_ID, Year_ID, Batch_No, Amount, Type, Doc_No, Bank_ID, BankIn_DateTime, Remark", h, 5, "2024", 1, slip, "Bank", "S1", "MBB", day, "");
         }
 
         /// <summary>Web > Submitted Donations, the holder's batch focused, Open.</summary>
@@ -261,7 +256,7 @@ namespace SolvoRio.DonationSys.Tests
         public void Confirm_Discrepancy_NoStops_YesStoresTheAmount_SkipNotifiesWithoutMail()
         {
             Seed("VDH7", 70m);
-            Insert("DonDiscrepancy", "BookHolder_MemberID, Amount, Download_Status, Branch_ID", "VDH7", 5m, "D", "KL");
+            Db.Insert("DonDiscrepancy", "BookHolder_MemberID, Amount, Download_Status, Branch_ID", "VDH7", 5m, "D", "KL");
             Ui.Run(main =>
             {
                 var f = Open(main, "VDH7");

@@ -46,6 +46,7 @@ namespace SolvoRio.DonationSys.WebManagement
             this.btncontrol = new GroupControl { Text = "Action", Dock = DockStyle.Bottom, Height = 58 };
             this.btncontrol.Controls.Add(this.btnOpen);
             this.ClientSize = new Size(900, 500);
+            this.StartPosition = FormStartPosition.Manual;
             this.Controls.AddRange(new Control[] { this.gridListing, this.btncontrol });
             this.Name = "SubmittedDonList";
             this.Text = "Submitted Donations";

@@ -15,15 +15,16 @@ namespace SolvoRio.DonationSys.MemberManagement
         public Member_DataClassesDataContext(string connection) : base(connection, mappingSource) { }
 
         /// <summary>
-        /// SolvoLiaGeneric writes a row on a context of its own while a screen's context still holds that row as
-        /// changed: a conflict found on submit takes the database's values as the originals and submits again.
+        /// SolvoLiaGeneric writes a row on a context of its own while a screen's context still holds that row:
+        /// a conflict found on submit keeps this context's own changes, takes the database's values for the
+        /// other columns and submits again.
         /// </summary>
         public override void SubmitChanges(ConflictMode failureMode)
         {
             try { base.SubmitChanges(failureMode); }
             catch (ChangeConflictException)
             {
-                ChangeConflicts.ResolveAll(RefreshMode.KeepCurrentValues);
+                ChangeConflicts.ResolveAll(RefreshMode.KeepChanges);
                 base.SubmitChanges(failureMode);
             }
         }

@@ -55,10 +55,9 @@ namespace SolvoRio.DonationSys.Tests
         /// <summary>Clicks the form's button and runs the action on the template dialog it opens, then closes it.</summary>
         static void Popup(EditSaveTemplateForm f, string button, Action<DonationTemplate_PopUp> action)
         {
-            Exception error = null;
-            Dialogs.On<DonationTemplate_PopUp>(p => { try { action(p); } catch (Exception e) { error = e; } finally { p.Close(); } });
+            Dialogs.On(action);
             Click(f, button);
-            if (error != null) throw error;
+            if (Dialogs.Error != null) throw Dialogs.Error;
         }
 
         /// <summary>Fills the template dialog (a null leaves that editor as it is) and clicks its Save.</summary>

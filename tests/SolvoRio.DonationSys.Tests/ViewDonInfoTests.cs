@@ -72,12 +72,6 @@ namespace SolvoRio.DonationSys.Tests
             view.CloseEditor();
         }
 
-        /// <summary>Runs the action on the next dialog of type T, then closes the dialog if it is still open, so a failing action fails its test instead of blocking it.</summary>
-        static void On<T>(Action<T> action) where T : Form
-        {
-            Dialogs.On<T>(d => { try { action(d); } finally { if (d.Visible) d.Close(); } });
-        }
-
         static string Discrepancy(ViewDonInfo f) { return Ui.Get<TextEdit>(f, "txtdiscpamt").Text; }
 
         static object Value(string sql, params object[] values) { return Db.Scalar(sql, values); }
@@ -113,7 +107,7 @@ namespace SolvoRio.DonationSys.Tests
             Ui.Run(main =>
             {
                 var f = Open(main, "VDH2");
-                On<AddDonor_PopUp>(d =>
+                Dialogs.On<AddDonor_PopUp>(d =>
                 {
                     Ui.Get<LookUpEdit>(d, "lookUpDonorMemID").EditValue = "VDH2C";
                     Assert.Equal("C", Ui.Get<TextEdit>(d, "txtPopColumnNo").Text);
@@ -124,7 +118,7 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Equal(3, Ui.Get<GridView>(f, "gridView1").RowCount);
 
                 Tick(f, "gridView1", "Donor_MemberID", "VDH2A");
-                On<AddDonor_PopUp>(d => Click(d, "btnSaveDonorPop"));
+                Dialogs.On<AddDonor_PopUp>(d => Click(d, "btnSaveDonorPop"));
                 Click(f, "btnEditDonar");
                 Assert.Equal("Record saved successully!", Dialogs.Last);
                 Assert.Equal(50m, Value("SELECT Amount FROM Web_DonDtl WHERE Donor_MemberID = 'VDH2A'"));
@@ -140,7 +134,7 @@ namespace SolvoRio.DonationSys.Tests
             {
                 var f = Open(main, "VDH3");
                 Tick(f, "gridView1", "Donor_MemberID", "VDH3B");
-                On<AddFund_PopUp>(d =>
+                Dialogs.On<AddFund_PopUp>(d =>
                 {
                     Ui.Get<LookUpEdit>(d, "lookupFund_Pop").EditValue = "F02";
                     Ui.Get<TextEdit>(d, "txtAmt_PopDonFund").Text = "20.00";
@@ -154,7 +148,7 @@ namespace SolvoRio.DonationSys.Tests
 
                 Ui.Get<GridView>(f, "gridView1").FocusedRowHandle = Row(Ui.Get<GridView>(f, "gridView1"), "Donor_MemberID", "VDH3B");
                 Tick(f, "gridView3", "Fund_Code", "F02");
-                On<AddFund_PopUp>(d =>
+                Dialogs.On<AddFund_PopUp>(d =>
                 {
                     Ui.Get<TextEdit>(d, "txtAmt_PopDonFund").Text = "5.00";
                     Click(d, "btnSave_DonFund");
@@ -174,7 +168,7 @@ namespace SolvoRio.DonationSys.Tests
             Ui.Run(main =>
             {
                 var f = Open(main, "VDH4");
-                On<Attachment_popup>(d =>
+                Dialogs.On<Attachment_popup>(d =>
                 {
                     Ui.Get<TextEdit>(d, "txtImagePath").Text = scan;
                     Click(d, "SaveButPop");
@@ -192,7 +186,7 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Equal("20.00", Discrepancy(f));
 
                 Tick(f, "gridView2", "Doc_No", "S2");
-                On<Attachment_popup>(d => { Ui.Get<TextEdit>(d, "txtAmount").Text = "12"; Click(d, "SaveButPop"); });
+                Dialogs.On<Attachment_popup>(d => { Ui.Get<TextEdit>(d, "txtAmount").Text = "12"; Click(d, "SaveButPop"); });
                 Click(f, "btnEditAttach");
                 Assert.Equal(12m, Value("SELECT Amount FROM Web_DocAttachments WHERE Book_Owner = 'VDH4' AND Doc_No = 'S2'"));
                 Assert.Equal("12.00", Discrepancy(f));

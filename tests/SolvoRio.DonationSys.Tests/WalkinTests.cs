@@ -27,7 +27,7 @@ namespace SolvoRio.DonationSys.Tests
             var walkin = Ui.Child<Walkin>(main);
             var view = Ui.Get<GridView>(walkin, "gridView1");
             for (int i = 0; i < view.RowCount; i++) if ((string)view.GetRowCellValue(i, "Donor_MemberID") == donor && (fund == null || (string)view.GetRowCellValue(i, "Fund_Code") == fund)) view.FocusedRowHandle = i;
-            Dialogs.On<Walkin_popUp>(p => { action(p); p.Close(); });
+            Dialogs.On(action);
             Ui.Get<SimpleButton>(walkin, button).PerformClick();
             return walkin;
         }

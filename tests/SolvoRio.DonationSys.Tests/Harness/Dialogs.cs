@@ -8,11 +8,13 @@ namespace SolvoRio.DonationSys.Tests
 {
     /// <summary>
     /// Closes each message box as it appears and records its text; gives a queued answer to a
-    /// question (Yes/OK otherwise), and runs a test's action on a modal dialog of a given type.
+    /// question (Yes/OK otherwise), and runs a test's action on a modal dialog of a given type,
+    /// closing the dialog after it and keeping what the action threw for Ui.Run to throw.
     /// </summary>
     public static class Dialogs
     {
         public static readonly List<string> Messages = new List<string>();
+        public static Exception Error;
         static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> handlers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         static Timer timer;
@@ -27,6 +29,7 @@ namespace SolvoRio.DonationSys.Tests
                 timer.Start();
             }
             Messages.Clear();
+            Error = null;
             answers.Clear();
             handlers.Clear();
         }
@@ -37,7 +40,7 @@ namespace SolvoRio.DonationSys.Tests
             foreach (var r in results) answers.Enqueue(r);
         }
 
-        /// <summary>Runs the action once on the next shown form of type T (a modal dialog).</summary>
+        /// <summary>Runs the action once on the next shown form of type T (a modal dialog), then closes it.</summary>
         public static void On<T>(Action<T> action) where T : Form
         {
             handlers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => action((T)f)));
@@ -65,7 +68,12 @@ namespace SolvoRio.DonationSys.Tests
                 handlers.RemoveAt(i);
                 form.Tag = "handled";
                 Form dialog = form;
-                form.BeginInvoke((MethodInvoker)(() => action(dialog)));
+                form.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try { action(dialog); }
+                    catch (Exception ex) { Error = Error ?? ex; }
+                    finally { if (dialog.Visible) dialog.Close(); }
+                }));
             }
         }
     }

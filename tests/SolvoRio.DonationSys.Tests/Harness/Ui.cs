@@ -36,6 +36,7 @@ namespace SolvoRio.DonationSys.Tests
                     Dialogs.Reset();
                     Pump();
                     body(main);
+                    if (Dialogs.Error != null) throw Dialogs.Error;
                 }
                 catch (Exception ex) { error = ex; }
                 finally { done.Set(); }

@@ -28,22 +28,22 @@ namespace SolvoRio.DonationSys
             this.mnuWeb = new ToolStripMenuItem("&Web");
             this.ribbon = new TabControl();
             this.mainMenu.Items.AddRange(new ToolStripItem[] { mnuMaster, mnuDonation, mnuReceipts, mnuWeb });
-            this.mnuDonation.DropDownItems.Add("Member Groups", null, (s, e) => OpenMemberGroups());
-            this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
-            this.mnuReceipts.DropDownItems.Add("Amend Receipt", null, (s, e) => OpenAmendReceipt());
             this.mnuMaster.DropDownItems.Add("Country/State Setting", null, (s, e) => OpenChild(new MasterModule.Country_StateSetting()));
             this.mnuMaster.DropDownItems.Add("New Member", null, (s, e) => OpenNewMember());
             this.mnuMaster.DropDownItems.Add("Edit Member", null, (s, e) => OpenMemberListing("EDIT"));
             this.mnuMaster.DropDownItems.Add("Delete Member", null, (s, e) => OpenMemberListing("DELETE"));
+            this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
+            this.mnuDonation.DropDownItems.Add("Member Groups", null, (s, e) => OpenMemberGroups());
+            this.mnuDonation.DropDownItems.Add("Book Holder Donation Entry", null, (s, e) => OpenBookHolderEntry());
+            this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
+            this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
+            this.mnuDonation.DropDownItems.Add("Donation Templates", null, (s, e) => OpenTemplates());
+            this.mnuDonation.DropDownItems.Add("Walk-in Donations", null, (s, e) => OpenChild(new DonationModule.Walkin()));
+            this.mnuReceipts.DropDownItems.Add("Amend Receipt", null, (s, e) => OpenAmendReceipt());
+            this.mnuReceipts.DropDownItems.Add("Print Receipt", null, (s, e) => OpenReceiptReport());
             this.mnuWeb.DropDownItems.Add("Web Users", null, (s, e) => OpenChild(new WebManagement.DonationManagement.WebUserListing()));
             this.mnuWeb.DropDownItems.Add("Web Member", null, (s, e) => OpenWebMember());
             this.mnuWeb.DropDownItems.Add("Amend Requests", null, (s, e) => OpenChild(new WebManagement.AmendRequest.AmendRequest_Listing()));
-            this.mnuDonation.DropDownItems.Add("Donation Entries", null, (s, e) => OpenChild(new DonationModule.DonationEntries()));
-            this.mnuDonation.DropDownItems.Add("Donation Entries by Donor", null, (s, e) => OpenDonationByDonor());
-            this.mnuMaster.DropDownItems.Add("Transfer Web Data", null, (s, e) => OpenChild(new MasterModule.TransferWebData()));
-            this.mnuDonation.DropDownItems.Add("Donation Templates", null, (s, e) => OpenTemplates());
-            this.mnuDonation.DropDownItems.Add("Walk-in Donations", null, (s, e) => OpenChild(new DonationModule.Walkin()));
-            this.mnuReceipts.DropDownItems.Add("Print Receipt", null, (s, e) => OpenReceiptReport());
             this.mnuWeb.DropDownItems.Add("Submitted Donations", null, (s, e) => OpenChild(new WebManagement.SubmittedDonList()));
             this.ribbon.Dock = DockStyle.Top;
             this.ribbon.Height = 60;
@@ -103,12 +103,9 @@ namespace SolvoRio.DonationSys
             string[] k = AskKeys("Book Holder Donation Entry", "Member ID :", "Batch No (existing batch) :", "Month :", "Year :");
             if (k == null) return;
             int batch;
-            using (var db = new MemberManagement.Member_DataClassesDataContext(MemberManagement.SolvoLiaGeneric.SolvoLiaDB))
-            {
-                if (!db.Member_PersonalProfiles.Any(p => p.MemberID == k[0])) { MessageBox.Show("Member " + k[0] + " not found."); return; }
-                if (k[1] != "" && !(int.TryParse(k[1], out batch) && db.Batches.Any(b => b.BH_MemID == k[0] && b.Batch_No == batch)))
-                { MessageBox.Show("Batch " + k[1] + " of member " + k[0] + " not found."); return; }
-            }
+            if (!IsMember(k[0])) return;
+            if (k[1] != "" && !(int.TryParse(k[1], out batch) && new MemberManagement.Member_DataClassesDataContext().Batches.Any(b => b.BH_MemID == k[0] && b.Batch_No == batch)))
+            { MessageBox.Show("Batch " + k[1] + " of member " + k[0] + " not found.", this.Text); return; }
             OpenChild(k[1] == "" ? new DonationModule.NewDonationEntries_BH(k[0]) : new DonationModule.NewDonationEntries_BH(k[0], k[1], k[2], k[3]));
         }
 
@@ -117,12 +114,22 @@ namespace SolvoRio.DonationSys
         /// </summary>
         void OpenAmendReceipt()
         {
-            string[] k = AskKeys("Amend Receipt", "Receipt No :");
-            if (k == null) return;
+            System.Data.DataRow r = AskReceipt("Amend Receipt");
+            if (r != null) OpenChild(new Reporting_Receipts.Forms.AmendReceiptForm(r));
+        }
+
+        /// <summary>
+        /// Asks for a receipt number and reads that receipt's row; null when cancelled or unknown (and says so).
+        /// </summary>
+        System.Data.DataRow AskReceipt(string title)
+        {
+            string[] k = AskKeys(title, "Receipt No :");
+            if (k == null) return null;
             var db = Library_Resources.Appl_TableKey.Get_DBConnect_Global();
-            if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
-            { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
-            OpenChild(new Reporting_Receipts.Forms.AmendReceiptForm(db.DBDataset.Tables["CheckReceiptNo"].Rows[0]));
+            if (Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) && db.DBDataset.Tables["CheckReceiptNo"].Rows.Count > 0)
+                return db.DBDataset.Tables["CheckReceiptNo"].Rows[0];
+            MessageBox.Show("Receipt " + k[0] + " not found.", this.Text);
+            return null;
         }
 
         /// <summary>
@@ -131,12 +138,8 @@ namespace SolvoRio.DonationSys
         /// </summary>
         void OpenReceiptReport()
         {
-            string[] k = AskKeys("Print Receipt", "Receipt No :");
-            if (k == null) return;
-            var db = Library_Resources.Appl_TableKey.Get_DBConnect_Global();
-            if (!Report_DBClass.Receipt_LoadTable.GetReceiptByReceiptNo(k[0], ref db) || db.DBDataset.Tables["CheckReceiptNo"].Rows.Count == 0)
-            { MessageBox.Show("Receipt " + k[0] + " not found."); return; }
-            System.Data.DataRow r = db.DBDataset.Tables["CheckReceiptNo"].Rows[0];
+            System.Data.DataRow r = AskReceipt("Print Receipt");
+            if (r == null) return;
             var ds = new Reporting_Receipts.rptDataSet.dsReceipt();
             string ic = r["IC_No"].ToString();
             ds.Receipts.Rows.Add(r["IS_TAXEXEMPTION"], r["Printed_Counter"], r["BookHolder_MemberID"], r["Generated_Date"],
@@ -158,9 +161,7 @@ namespace SolvoRio.DonationSys
             string[] keys = AskKeys("Web Member", "Member ID :");
             if (keys == null) return;
             bool allowed = false;
-            if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
-                OpenChild(new WebManagement.EditWebMember(keys[0], ref allowed));
-            else MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
+            if (IsMember(keys[0])) OpenChild(new WebManagement.EditWebMember(keys[0], ref allowed));
         }
 
         /// <summary>
@@ -170,9 +171,7 @@ namespace SolvoRio.DonationSys
         {
             string[] keys = AskKeys("Donation Entries by Donor", "Donor Member ID :", "Book Holder Member ID :", "Batch No (existing) :", "Month :", "Year :");
             if (keys == null) return;
-            if (!new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == keys[0]))
-                MessageBox.Show("No member with member ID '" + keys[0] + "'.", this.Text);
-            else OpenChild(new DonationModule.DonationEntries_byDonor(keys[0], keys[1], keys[2], "", keys[3] != "" ? keys[3] : DateTime.Today.Month.ToString(),
+            if (IsMember(keys[0])) OpenChild(new DonationModule.DonationEntries_byDonor(keys[0], keys[1], keys[2], "", keys[3] != "" ? keys[3] : DateTime.Today.Month.ToString(),
                 keys[4] != "" ? keys[4] : DateTime.Today.Year.ToString()));
         }
 
@@ -188,6 +187,16 @@ namespace SolvoRio.DonationSys
         {
             string[] keys = AskKeys("Donation Templates", "Book holder member ID :");
             if (keys != null && IsBookHolder(keys[0])) OpenChild(new DonationModule.EditSaveTemplateForm(keys[0]));
+        }
+
+        /// <summary>
+        /// True when the member ID is a member's; otherwise says so.
+        /// </summary>
+        private bool IsMember(string id)
+        {
+            if (new MemberManagement.Member_DataClassesDataContext().Member_PersonalProfiles.Any(p => p.MemberID == id)) return true;
+            MessageBox.Show("No member with member ID '" + id + "'.", this.Text);
+            return false;
         }
 
         /// <summary>

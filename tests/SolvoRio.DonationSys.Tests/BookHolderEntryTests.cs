@@ -123,7 +123,7 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Equal(DateTime.Now.ToString("yyyyMM") + "2", Batch(Ui.Child<NewDonationEntries_BH>(main)));
                 Ui.Keys("NOBODY", "", "", "");
                 Ui.Menu(main, "Donation", "Book Holder Donation Entry");
-                Assert.Equal("Member NOBODY not found.", Dialogs.Last);
+                Assert.Equal("No member with member ID 'NOBODY'.", Dialogs.Last);
             });
         }
 

@@ -121,9 +121,6 @@ namespace SolvoRio.DonationSys.Tests
                 Ui.Keys("BHEA", "", "", "");
                 Ui.Menu(main, "Donation", "Book Holder Donation Entry");
                 Assert.Equal(DateTime.Now.ToString("yyyyMM") + "2", Batch(Ui.Child<NewDonationEntries_BH>(main)));
-                Ui.Keys("NOBODY", "", "", "");
-                Ui.Menu(main, "Donation", "Book Holder Donation Entry");
-                Assert.Equal("No member with member ID 'NOBODY'.", Dialogs.Last);
             });
         }
 

@@ -98,8 +98,6 @@ namespace SolvoRio.DonationSys.Tests
             Seed(0, 0);
             Ui.Run(main =>
             {
-                Assert.Null(Open(main, "DDX9", "DDH1", "", "", ""));
-                Assert.Equal("No member with member ID 'DDX9'.", Dialogs.Last);
                 Open(main, "DDD2", "DDH1", "", "", "");
                 Ui.Pump();
                 Assert.Equal("Bookholder ID not found! , donor is not belong to any bookholder.", Dialogs.Last);

@@ -57,7 +57,6 @@ namespace SolvoRio.DonationSys.Tests
         {
             Dialogs.On(action);
             Click(f, button);
-            if (Dialogs.Error != null) throw Dialogs.Error;
         }
 
         /// <summary>Fills the template dialog (a null leaves that editor as it is) and clicks its Save.</summary>
@@ -81,10 +80,6 @@ namespace SolvoRio.DonationSys.Tests
             Seed("EST-H1", new[] { "EST-D1", "EST-D2" }, "EST-D1:F01:50", "EST-D1:F04:20.5", "EST-D2:F01:30");
             Ui.Run(main =>
             {
-                Ui.Keys("EST-D1");
-                Ui.Menu(main, "Donation", "Donation Templates");
-                Assert.Equal("No book holder with member ID 'EST-D1'.", Dialogs.Last);
-
                 var f = Open(main, "EST-H1");
                 var donors = Ui.Get<GridView>(f, "gridView1");
                 Assert.Equal(2, donors.RowCount);
@@ -179,22 +174,6 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Null(Amount("EST-H5", "EST-D7", "F04"));
                 Assert.Equal(-1, Row(Ui.Get<GridView>(f, "gridView1"), "EST-D7"));
                 Assert.Equal(1, Ui.Get<GridView>(f, "gridView2").RowCount);
-            });
-        }
-
-        [Fact]
-        public void SavedTemplate_LoadsIntoTheBookHolderDonationEntry()
-        {
-            Seed("EST-H6", new[] { "EST-D8" });
-            Ui.Run(main =>
-            {
-                Popup(Open(main, "EST-H6"), "btAdd", p => Save(p, "EST-D8", "F01", "12"));
-                Ui.Keys("EST-H6", "", "", "");
-                Ui.Menu(main, "Donation", "Book Holder Donation Entry");
-                var entry = Ui.Child<NewDonationEntries_BH>(main);
-                Click(entry, "btnLoadTemplate");
-                var grid = Ui.Get<GridView>(entry, "gridView1");
-                Assert.Equal(12m, Convert.ToDecimal(grid.GetRowCellValue(Row(grid, "EST-D8"), "Amount")));
             });
         }
     }

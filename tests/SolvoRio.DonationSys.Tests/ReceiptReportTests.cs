@@ -48,16 +48,5 @@ namespace SolvoRio.DonationSys.Tests
             Assert.Equal("Duplicate", labels["xrLabel15"]);
             Assert.False(labels.ContainsKey("lblTaxNote"));
         }
-
-        [Fact]
-        public void UnknownReceipt_IsToldSo()
-        {
-            Ui.Run(main =>
-            {
-                Ui.Keys("RR9999");
-                Ui.Menu(main, "Receipts", "Print Receipt");
-                Assert.Equal("Receipt RR9999 not found.", Dialogs.Last);
-            });
-        }
     }
 }

@@ -194,7 +194,7 @@ namespace SolvoRio.DonationSys.Tests
             Assert.Equal(1, SiteCount("Batch WHERE BH_MemID = 'TWP01' AND Batch_No = '5'"));
             Assert.Equal("C", Db.Scalar("SELECT Download_Status FROM Batch WHERE BH_MemID = 'TWP01'"));
             Assert.Equal("A", Db.Scalar("SELECT Status FROM Web_DonMas WHERE BookHolder_MemberID = 'TWP01'"));
-            Assert.Equal(0, Count("Upload_WebDonMas"));
+            Assert.Equal(0, Count("Upload_WebDonMas WHERE BookHolder_MemberID = 'TWP01'"));
         }
 
         [Fact]

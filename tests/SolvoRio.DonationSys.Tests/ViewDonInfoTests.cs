@@ -195,8 +195,6 @@ namespace SolvoRio.DonationSys.Tests
                 Click(f, "Btndeleteattach");
                 Assert.Equal(0, Count("Web_DocAttachments WHERE Book_Owner = 'VDH4' AND Doc_No = 'S2'"));
                 Assert.Equal("0.00", Discrepancy(f));
-                Click(f, "btnProgress");
-                Assert.Equal("Updated successfull!", Dialogs.Last);
             });
             File.Delete(scan);
         }

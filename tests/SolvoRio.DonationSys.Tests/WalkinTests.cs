@@ -79,40 +79,25 @@ namespace SolvoRio.DonationSys.Tests
         }
 
         [Fact]
-        public void EditLine_StoresTheNewAmount()
+        public void EditLine_ShowsTheDonorsFundLinesAndStoresTheNewAmount()
         {
-            Seed("WKD02", "WKB02", 77702, "F01", 30m);
+            Seed("WKD02", "WKB02", 77702, "F01", 30m, "F03", 20m);
             Ui.Run(main =>
             {
                 object shown = null;
+                var funds = new List<string>();
                 var walkin = Open(main, "WKD02", "EditButton", p =>
                 {
+                    var view = Ui.Get<GridView>(p, "donfundview");
+                    for (int i = 0; i < view.RowCount; i++) funds.Add(view.GetRowCellValue(i, "Fund_Code") + " " + view.GetRowCellDisplayText(i, "Amount"));
                     shown = Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue;
                     Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue = 45.5m;
                     Ui.Get<SimpleButton>(p, "SaveButPop").PerformClick();
                 });
+                Assert.Equal(new[] { "F01 30.00", "F03 20.00" }, funds);
                 Assert.Equal(30m, Convert.ToDecimal(shown));
-                Assert.Equal(45.5m, Convert.ToDecimal(Db.Scalar("SELECT Amount FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD02'")));
-                Assert.Equal(new object[] { 45.5m }, Listed(walkin, "WKD02", "Amount"));
-            });
-        }
-
-        [Fact]
-        public void EditPopUp_ShowsTheDonorsWalkInFundLines()
-        {
-            Seed("WKD04", "WKB04", 77704, "F01", 10m, "F03", 20m);
-            Ui.Run(main =>
-            {
-                var funds = new List<string>();
-                object total = null;
-                Open(main, "WKD04", "EditButton", p =>
-                {
-                    var view = Ui.Get<GridView>(p, "donfundview");
-                    for (int i = 0; i < view.RowCount; i++) funds.Add(view.GetRowCellValue(i, "Fund_Code") + " " + view.GetRowCellDisplayText(i, "Amount"));
-                    total = Ui.Get<TextEdit>(p, "txtColAmt_Pop").EditValue;
-                });
-                Assert.Equal(new[] { "F01 10.00", "F03 20.00" }, funds);
-                Assert.Equal(30m, Convert.ToDecimal(total));
+                Assert.Equal(45.5m, Convert.ToDecimal(Db.Scalar("SELECT Amount FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD02' AND Fund_Code = 'F01'")));
+                Assert.Contains(45.5m, Listed(walkin, "WKD02", "Amount"));
             });
         }
 

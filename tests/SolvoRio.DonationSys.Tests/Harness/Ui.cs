@@ -33,6 +33,7 @@ namespace SolvoRio.DonationSys.Tests
                 {
                     if (main == null || main.IsDisposed) { main = new MainForm(); main.Show(); }
                     foreach (Form child in main.MdiChildren) child.Close();
+                    MemberManagement.LoadMainPageRibbon.EnableMainForm(true, main);
                     Dialogs.Reset();
                     Pump();
                     body(main);

@@ -79,7 +79,7 @@ namespace SolvoRio.DonationSys.Tests
         }
 
         [Fact]
-        public void EditLine_ShowsTheDonorsFundLinesAndStoresTheNewAmount()
+        public void EditLine_ShowsTheDonorsFundLinesAndStoresTheNewAmountOnce()
         {
             Seed("WKD02", "WKB02", 77702, "F01", 30m, "F03", 20m);
             Ui.Run(main =>
@@ -93,11 +93,15 @@ namespace SolvoRio.DonationSys.Tests
                     shown = Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue;
                     Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue = 45.5m;
                     Ui.Get<SimpleButton>(p, "SaveButPop").PerformClick();
+                    Pick(p, "WKD02", "F02", 25m);   // a new line, then saved again with another amount
+                    Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue = 30m;
+                    Ui.Get<SimpleButton>(p, "SaveButPop").PerformClick();
                 });
                 Assert.Equal(new[] { "F01 30.00", "F03 20.00" }, funds);
                 Assert.Equal(30m, Convert.ToDecimal(shown));
                 Assert.Equal(45.5m, Convert.ToDecimal(Db.Scalar("SELECT Amount FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD02' AND Fund_Code = 'F01'")));
                 Assert.Contains(45.5m, Listed(walkin, "WKD02", "Amount"));
+                Assert.Equal(30m, Convert.ToDecimal(Db.Scalar("SELECT SUM(Amount) FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD02' AND Fund_Code = 'F02'")));
             });
         }
 

@@ -42,7 +42,7 @@ namespace SolvoRio.DonationSys.DonationModule
 
         /// <summary>
         /// NEW: a donor and book holder with no walk-in yet get a line in a new batch. EDIT: the chosen
-        /// fund's line takes the amount and remark, or a new line joins the walk-in's batch.
+        /// fund's line takes the amount and remark, or a new line joins the walk-in's batch and is chosen.
         /// </summary>
         private void SaveButPop_Click(object sender, EventArgs e)
         {
@@ -70,6 +70,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 MessageBox.Show("The walk-in donation could not be saved.", this.Text);
                 return;
             }
+            else lookUpFundCode_EditValueChanged(sender, e);   // the new line becomes the chosen one
             resetmainselection();
             if (refreshselectionobject()) loadfundgrid(don, bh, donselection.Batch_No);
         }

@@ -101,14 +101,20 @@ namespace SolvoRio.DonationSys.Tests
         [InlineData("ARD", "V01", 10, 10)]
         [InlineData("ARE", "F01", 10, -20)]
         [InlineData("ARF", "F04", 0, -20)]
-        public void AFundAmountChange_MovesEveryTotalByTheDifference_RenamesTheReceipt_AndLogsIt(string h, string fund, int after, int differ)
+        public void AFundAmountChange_MovesEveryTotalByTheDifference_RenamesTheReceiptInItsBranch_AndLogsIt_ThenSaves(string h, string fund, int after, int differ)
         {
             Ui.Run(main =>
             {
                 string no = Seed(h);
                 decimal fundBefore = Amount("SELECT Fund_Amt FROM DonMFund WHERE BookHolder_MemberID = @p0 AND Fund_Code = @p1", h, fund);
-                EditFund(Open(main, no), fund, after);
+                var f = Open(main, no);
+                EditFund(f, fund, after);
                 Assert.Equal("Successfully update record", Dialogs.Last);
+                Assert.Equal("KL", Db.Scalar("SELECT Branch_ID FROM Receipt WHERE ReceiptNo = @p0", no + "-A"));
+                int shown = Dialogs.Messages.Count;
+                Click(f, "simpleButton3");
+                Assert.Equal(new[] { "Receipt updated successful!" }, Dialogs.Messages.Skip(shown));
+                Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT Amended_Counter FROM Receipt WHERE ReceiptNo = @p0", no + "-A")));
                 Assert.Equal(50m + differ, Amount("SELECT Amount FROM Receipt WHERE ReceiptNo = @p0", no + "-A"));
                 Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Receipt WHERE ReceiptNo = @p0", no)));
                 Assert.Equal(after == 0 ? 0 : 1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DonFund WHERE Donor_MemberID = @p0 AND Fund_Code = @p1", h + "1", fund)));

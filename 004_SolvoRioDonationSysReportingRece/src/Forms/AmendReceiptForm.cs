@@ -644,8 +644,9 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
 
         /// <summary>
         /// Replaces the current receipt with a copy numbered with a "-A" suffix. The original row
-        /// is deleted, any existing "-A" row is deleted, and the copy is saved as NEW. A receipt
-        /// that already ends in "-A" is left as it is.
+        /// is deleted, any existing "-A" row is deleted, the copy is saved as NEW with the donor's
+        /// branch, and the form goes on with the new number. A receipt that already ends in "-A"
+        /// is left as it is.
         /// </summary>
         private void updatereceiptkey(DataRow[] qry1)
         {
@@ -660,7 +661,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                 if (!isamendreceipt(RA_DBColumn<string>.FormatValue(dr[0]["ReceiptNo"], "")))
                 {
 
-                    if (!Receipt_LoadTable.LoadAmendBranchID(RA_DBColumn<string>.FormatValue(dr[0]["ReceiptNo"], ""), ref Trx_DBLayer)) return;
+                    if (!Receipt_LoadTable.LoadAmendBranchID(RA_DBColumn<string>.FormatValue(dr[0]["Donor_MemberID"], ""), ref Trx_DBLayer)) return;
                     DataRow[] dr2 = Trx_DBLayer.DBDataset.Tables["BranchID"].Select();
 
 
@@ -718,6 +719,7 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
                     Save_Key.Rec_Counter = _infoReceipt.ReceiptNo.Trim();
                     Save_Key = Receipt_DBClass.Set_TableKey(Save_Key);
                     bool ins_sucessfully = Receipt_DBClass.SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoReceipt);
+                    txtReceiptNo.Text = desrcpno;
                 }
             }
         }
@@ -1245,8 +1247,9 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
 
                 }
 
-                // The new total is recomputed from DonFund2 so that txtNewAmount shows the sum
-                // after the change.
+                // The checked line takes the new amount and the new total is recomputed from
+                // DonFund2 so that txtNewAmount shows the sum after the change.
+                dr[0]["Amount"] = amountafter;
                 SumNewAmount();
                 panelControl4.Visible = false;
                 MessageBox.Show("Successfully update record", "Success");

@@ -249,6 +249,31 @@ namespace SolvoRio.DonationSys.Tests
             });
         }
 
+        /// <summary>The popups write their rows beside the screen's own context; Confirm then still stores everything once.</summary>
+        [Fact]
+        public void Confirm_AfterAFundAndASlipEdit_StoresTheBatchOnceWithItsNewTotal()
+        {
+            Seed("VDHA", 80m);
+            Ui.Run(main =>
+            {
+                var f = Open(main, "VDHA");
+                Ui.Get<GridView>(f, "gridView1").FocusedRowHandle = Row(Ui.Get<GridView>(f, "gridView1"), "Donor_MemberID", "VDHAB");
+                Tick(f, "gridView3", "Fund_Code", "F01");
+                Dialogs.On<AddFund_PopUp>(d => { Ui.Get<TextEdit>(d, "txtAmt_PopDonFund").Text = "45.00"; Click(d, "btnSave_DonFund"); });
+                Click(f, "btnEditDonFund");
+                Assert.Equal(95m, Value("SELECT Amount FROM Web_DonMas WHERE BookHolder_MemberID = 'VDHA'"));
+                Tick(f, "gridView2", "Doc_No", "S1");
+                Dialogs.On<Attachment_popup>(d => { Ui.Get<TextEdit>(d, "txtAmount").Text = "100"; Click(d, "SaveButPop"); });
+                Click(f, "btnEditAttach");
+                Click(f, "ButConfirm");
+                Assert.Contains("Data succesfully transfered!", Dialogs.Messages);
+                Assert.DoesNotContain(Dialogs.Messages, m => m.Contains("Exception"));
+                Assert.Equal("A", Value("SELECT Status FROM Web_DonMas WHERE BookHolder_MemberID = 'VDHA'"));
+                Assert.Equal(1, Count("DonMas WHERE BookHolder_MemberID = 'VDHA' AND Amount = 95"));
+                Assert.Equal(5m, Value("SELECT Amount FROM DonDiscrepancy WHERE BookHolder_MemberID = 'VDHA'"));
+            });
+        }
+
         /// <summary>The question comes first: No writes nothing; Yes keeps the amount (a downloaded row becomes U), and Skip records the notice unmailed.</summary>
         [Fact]
         public void Confirm_Discrepancy_NoStops_YesStoresTheAmount_SkipNotifiesWithoutMail()

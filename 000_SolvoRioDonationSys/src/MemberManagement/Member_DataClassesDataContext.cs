@@ -16,12 +16,13 @@ namespace SolvoRio.DonationSys.MemberManagement
 
         /// <summary>
         /// SolvoLiaGeneric writes a row on a context of its own while a screen's context still holds that row:
-        /// a conflict found on submit keeps this context's own changes, takes the database's values for the
-        /// other columns and submits again.
+        /// the first submit tries every change (and is rolled back on a conflict), so that each conflicting
+        /// row keeps this context's own changes, takes the database's values for the other columns, and all
+        /// are submitted again.
         /// </summary>
         public override void SubmitChanges(ConflictMode failureMode)
         {
-            try { base.SubmitChanges(failureMode); }
+            try { base.SubmitChanges(ConflictMode.ContinueOnConflict); }
             catch (ChangeConflictException)
             {
                 ChangeConflicts.ResolveAll(RefreshMode.KeepChanges);

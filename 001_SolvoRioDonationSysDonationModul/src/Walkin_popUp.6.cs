@@ -73,7 +73,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     Donor = dr[0]["Donor_MemberID"].ToString()
                 };
                 var tmpselectlist = (from sf in Selection
-                                     where sf.BookHolder_MemberID == dr[0]["BookHolder_MemberID"].ToString()
+                                     where sf.BookHolder_MemberID == dr[0]["BookHolder_MemberID"].ToString() && sf.Donor_MemberID == dn.Donor
                                      select sf);
                 //init bh and donor pop based on bh and donor id
 
@@ -83,7 +83,7 @@ namespace SolvoRio.DonationSys.DonationModule
 
                 string selectfundcode = (from sf in tmpselectlist
                                          select sf.Fund_Code).FirstOrDefault();
-                // The first fund code among this book holder's earlier lines becomes the
+                // The first fund code among this donor's lines under this book holder becomes the
                 // preselected fund. If there is none, the value is null.
                 lookUpFundCode.EditValue = selectfundcode;
 

@@ -9,11 +9,12 @@ namespace SolvoRio.DonationSys.Tests
 {
     public class WalkinTests
     {
-        /// <summary>A donor in a book holder's group (branch KL), optionally with walk-in lines (fund, amount) in a batch.</summary>
+        /// <summary>A donor in a book holder's group (branch KL, the holder made when new), optionally with walk-in lines (fund, amount) in a batch.</summary>
         static void Seed(string donor, string bh, int batch = 0, params object[] lines)
         {
-            Db.Exec("INSERT INTO Member_PersonalProfile (MemberID, Name, ChineseName, Status) VALUES (@p0, @p1, @p2, 'Active'), (@p3, @p4, '', 'Active')",
-                donor, "Donor " + donor, "捐者", bh, "Holder " + bh);
+            Db.Exec("INSERT INTO Member_PersonalProfile (MemberID, Name, ChineseName, Status) VALUES (@p0, @p1, @p2, 'Active')", donor, "Donor " + donor, "捐者");
+            if (Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Member_PersonalProfile WHERE MemberID = @p0", bh)) == 0)
+                Db.Exec("INSERT INTO Member_PersonalProfile (MemberID, Name, ChineseName, Status) VALUES (@p0, @p1, '', 'Active')", bh, "Holder " + bh);
             Db.Exec("INSERT INTO MemberGroupItm (Donor_MemberID, BookHolder_MemberID, Branch_ID) VALUES (@p0, @p1, 'KL')", donor, bh);
             for (int i = 0; i < lines.Length; i += 2)
                 Db.Exec("INSERT INTO WALK_IN_DONDTL (BookHolder_MemberID, Donor_MemberID, Batch_No, Name, ChineseName, Fund_Code, Fund_Desc, Amount, Remark, Branch_ID) " +
@@ -82,9 +83,10 @@ namespace SolvoRio.DonationSys.Tests
         public void EditLine_ShowsTheDonorsFundLinesAndStoresTheNewAmountOnce()
         {
             Seed("WKD02", "WKB02", 77702, "F01", 30m, "F03", 20m);
+            Seed("WKD06", "WKB02", 77702, "F03", 40m);   // a second donor of the same holder
             Ui.Run(main =>
             {
-                object shown = null;
+                object shown = null, otherFund = null, otherShown = null;
                 var funds = new List<string>();
                 var walkin = Open(main, "WKD02", "EditButton", p =>
                 {
@@ -102,6 +104,19 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Equal(45.5m, Convert.ToDecimal(Db.Scalar("SELECT Amount FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD02' AND Fund_Code = 'F01'")));
                 Assert.Contains(45.5m, Listed(walkin, "WKD02", "Amount"));
                 Assert.Equal(30m, Convert.ToDecimal(Db.Scalar("SELECT SUM(Amount) FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD02' AND Fund_Code = 'F02'")));
+
+                Open(main, "WKD06", "EditButton", p =>
+                {
+                    otherFund = Ui.Get<LookUpEdit>(p, "lookUpFundCode").EditValue;
+                    otherShown = Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue;
+                    Ui.Get<TextEdit>(p, "txtAmt_Pop").EditValue = 45m;
+                    Ui.Get<SimpleButton>(p, "SaveButPop").PerformClick();
+                });
+                Assert.Equal("F03", otherFund);
+                Assert.Equal(40m, Convert.ToDecimal(otherShown));
+                var other = Db.Rows("SELECT Fund_Code, Amount FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD06'");
+                Assert.Equal(1, other.Rows.Count);
+                Assert.Equal("F03 45", other.Rows[0]["Fund_Code"] + " " + Convert.ToDecimal(other.Rows[0]["Amount"]).ToString("0.##"));
             });
         }
 

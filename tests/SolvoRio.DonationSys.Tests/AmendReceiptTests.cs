@@ -77,22 +77,37 @@ namespace SolvoRio.DonationSys.Tests
             });
         }
 
-        [Fact]
-        public void ChangeTheDonor_MovesTheReceiptDetailAndFundsToTheNewDonor_AndLogsIt()
+        [Theory]
+        [InlineData("ARB", "2", true)]    // the donor holds a second, tax-exempt receipt; the new donor has a detail row
+        [InlineData("ARG", "3", false)]   // the donor's one receipt goes to a donor with no row in the batch
+        public void ChangeTheDonor_MovesTheReceiptAndItsOwnLinesToTheNewDonor_AndLogsIt(string h, string to, bool secondReceipt)
         {
             Ui.Run(main =>
             {
-                var f = Open(main, Seed("ARB"));
-                Get<LookUpEdit>(f, "lookUpMemberID").EditValue = "ARB2";
-                Assert.Equal("Name ARB2", Get<TextEdit>(f, "txtNewName").Text);
+                string no = Seed(h), donor = h + to;
+                Db.Exec("INSERT INTO Member_PersonalProfile (MemberID, Name, ChineseName, IC_No, Branch_ID) VALUES (@p0, @p1, '', '', 'KL')", h + "3", "Name " + h + "3");
+                if (secondReceipt)
+                {
+                    Db.Exec("INSERT INTO DonFund (Batch_No, BookHolder_MemberID, Donor_MemberID, Fund_Code, Amount, Month_ID, Year_ID) VALUES (@p0, @p1, @p2, 'F02', 200, 1, '2025')", Batch, h, h + "1");
+                    Db.Exec("UPDATE DonDtl SET Amount = 250 WHERE Donor_MemberID = @p0", h + "1");
+                    Db.Exec("INSERT INTO Receipt (ReceiptNo, Batch_No, BookHolder_MemberID, Donor_MemberID, Name, Amount, IS_TAXEXEMPTION, Branch_ID) VALUES (@p0, @p1, @p2, @p3, 'n', 200, 1, 'KL')", h + "R2", Batch, h, h + "1");
+                }
+                var f = Open(main, no);
+                Get<LookUpEdit>(f, "lookUpMemberID").EditValue = donor;
+                Assert.Equal("Name " + donor, Get<TextEdit>(f, "txtNewName").Text);
                 Click(f, "simpleButton3");
                 Assert.Equal("Receipt updated successful!", Dialogs.Last);
-                Assert.Equal("ARB2", Db.Scalar("SELECT Donor_MemberID FROM Receipt WHERE ReceiptNo = 'ARBR1'"));
-                Assert.Equal("Name ARB2", Db.Scalar("SELECT Name FROM Receipt WHERE ReceiptNo = 'ARBR1'"));
-                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DonFund WHERE Donor_MemberID = 'ARB1'")));
-                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM DonDtl WHERE Donor_MemberID = 'ARB1'")));
-                Assert.Equal(true, Db.Scalar("SELECT Is_ChangeDonor FROM Amend_Receipt WHERE Receipt_No = 'ARBR1'"));
+                Assert.Equal(donor, Db.Scalar("SELECT Donor_MemberID FROM Receipt WHERE ReceiptNo = @p0", no));
+                Assert.Equal("Name " + donor, Db.Scalar("SELECT Name FROM Receipt WHERE ReceiptNo = @p0", no));
+                Assert.Equal(secondReceipt ? "F02" : null, Db.Scalar("SELECT MIN(Fund_Code) FROM DonFund WHERE Donor_MemberID = @p0", h + "1") as string);
+                var details = Db.Rows("SELECT Donor_MemberID, Amount FROM DonDtl WHERE BookHolder_MemberID = @p0 ORDER BY Donor_MemberID", h).Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(secondReceipt ? new[] { h + "1 200", donor + " 60" } : new[] { h + "2 10", donor + " 50" }, details.Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##")));
+                Assert.Equal("Name " + donor, Db.Scalar("SELECT Name FROM DonDtl WHERE Donor_MemberID = @p0", donor));
+                Assert.Equal(true, Db.Scalar("SELECT Is_ChangeDonor FROM Amend_Receipt WHERE Receipt_No = @p0", no));
                 Assert.True(f.IsDisposed);
+                if (!secondReceipt) return;
+                var other = Open(main, h + "R2");   // the other receipt keeps its line
+                Assert.Equal(200m, Convert.ToDecimal(Get<TextEdit>(other, "txtNewAmount").EditValue));
             });
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using SolvoRio.Library.DBLayer;
@@ -5,8 +6,9 @@ using SolvoRio.Library.DBLayer;
 namespace SolvoRio.DonationSys.Report_DBClass
 {
     /// <summary>
-    /// Moves the receipt of AmendReceipt_Key, and the donation rows of its donor in its batch, to
-    /// another donor; false with the reason in strSQL when a statement fails.
+    /// Moves the receipt of AmendReceipt_Key, and its own donation lines (its donor's fund lines in its
+    /// batch with its tax flag, and their amount of his detail row), to another donor; false with the
+    /// reason in strSQL when a statement fails.
     /// </summary>
     public static class AmendReceipt_BaseClass
     {
@@ -31,10 +33,42 @@ namespace SolvoRio.DonationSys.Report_DBClass
             return false;
         }
 
-        /// <summary>Runs the SET on the key's rows of the table.</summary>
-        static bool Move(DBMethods db, string table, string set, ref string strSQL, params object[] values)
+        /// <summary>Gives the receipt's fund lines in the table (the key's rows whose fund has the receipt's tax flag) to the new donor.</summary>
+        static bool Move(DBMethods db, string table, string newDonorID, ref string strSQL)
         {
-            return Exec(db, "UPDATE " + table + " SET " + set + Rows, ref strSQL, Key(values));
+            return Exec(db, "UPDATE " + table + " SET Donor_MemberID = @p3" + Rows + " AND Fund_Code IN (SELECT CODE FROM FundCode"
+                + " WHERE IS_TAXEXEMPTION = (SELECT IS_TAXEXEMPTION FROM Receipt WHERE ReceiptNo = @p4))", ref strSQL, Key(newDonorID, AmendReceipt_Key.Receipt_No));
+        }
+
+        /// <summary>
+        /// Moves the receipt's amount of the key donor's detail row in the table to the new donor: the
+        /// whole row when it holds just that amount and the new donor has none in the batch, else the
+        /// new donor's row (made when missing) is raised and the old one lowered, and dropped at 0.
+        /// </summary>
+        static bool MoveDetail(DBMethods db, string table, string newDonorID, string newChineseName, string newName, decimal amount, ref string strSQL)
+        {
+            var ds = new DataSet();
+            if (!db.Fill(ds, table, "SELECT * FROM " + table + " WHERE BookHolder_MemberID = @p0 AND Donor_MemberID IN (@p1, @p3) AND Batch_No = @p2", Key(newDonorID)))
+            {
+                strSQL = "Failed: " + table;
+                return false;
+            }
+            DataTable t = ds.Tables[table];
+            DataRow from = t.Select().FirstOrDefault(r => r["Donor_MemberID"].ToString() == AmendReceipt_Key.Donor_MemberID);
+            if (from == null) return true;   // no detail row to move, as the plain UPDATE found none
+            DataRow to = t.Select().FirstOrDefault(r => r["Donor_MemberID"].ToString() == newDonorID);
+            if (to == null && Convert.ToDecimal(from["Amount"]) == amount) to = from;
+            else
+            {
+                if (to == null) { to = t.NewRow(); to.ItemArray = from.ItemArray; to["Amount"] = 0m; t.Rows.Add(to); }
+                to["Amount"] = Convert.ToDecimal(to["Amount"]) + amount;
+                from["Amount"] = Convert.ToDecimal(from["Amount"]) - amount;
+                if (Convert.ToDecimal(from["Amount"]) == 0) from.Delete();
+            }
+            to["Donor_MemberID"] = newDonorID; to["ChineseName"] = newChineseName; to["Name"] = newName;
+            if (db.Update(t.Rows.Cast<DataRow>().ToArray(), table, "ID")) return true;
+            strSQL = "Failed: " + table;
+            return false;
         }
 
         /// <summary>Whether the donation behind the receipt was entered on the web site.</summary>
@@ -46,22 +80,22 @@ namespace SolvoRio.DonationSys.Report_DBClass
 
         public static bool UpdateDonorID_ForWeb_DonationFund(DBMethods db, string newDonorID, ref string strSQL)
         {
-            return Move(db, "Web_DonFund", "Donor_MemberID = @p3", ref strSQL, newDonorID);
+            return Move(db, "Web_DonFund", newDonorID, ref strSQL);
         }
 
         public static bool UpdateDonorID_ForWeb_DonationDetail(DBMethods db, string newDonorID, string newChineseName, string newName, decimal amount, ref string strSQL)
         {
-            return Move(db, "Web_DonDtl", "Donor_MemberID = @p3, ChineseName = @p4, Name = @p5", ref strSQL, newDonorID, newChineseName, newName);
+            return MoveDetail(db, "Web_DonDtl", newDonorID, newChineseName, newName, amount, ref strSQL);
         }
 
         public static bool UpdateDonorID_ForDonationDetail(DBMethods db, string newDonorID, string newChineseName, string newName, decimal amount, ref string strSQL)
         {
-            return Move(db, "DonDtl", "Donor_MemberID = @p3, ChineseName = @p4, Name = @p5", ref strSQL, newDonorID, newChineseName, newName);
+            return MoveDetail(db, "DonDtl", newDonorID, newChineseName, newName, amount, ref strSQL);
         }
 
         public static bool UpdateDonorID_ForDonationFund(DBMethods db, string newDonorID, ref string strSQL)
         {
-            return Move(db, "DonFund", "Donor_MemberID = @p3", ref strSQL, newDonorID);
+            return Move(db, "DonFund", newDonorID, ref strSQL);
         }
 
         /// <summary>The receipt's donor, name, IC and amount.</summary>

@@ -55,7 +55,7 @@ namespace SolvoRio.DonationSys.Report_DBClass
             }
             DataTable t = ds.Tables[table];
             DataRow from = t.Select().FirstOrDefault(r => r["Donor_MemberID"].ToString() == AmendReceipt_Key.Donor_MemberID);
-            if (from == null) return true;   // no detail row to move, as the plain UPDATE found none
+            if (from == null) return true;   // the donor has no detail row in the batch: nothing to move
             DataRow to = t.Select().FirstOrDefault(r => r["Donor_MemberID"].ToString() == newDonorID);
             if (to == null && Convert.ToDecimal(from["Amount"]) == amount) to = from;
             else

@@ -161,10 +161,11 @@ namespace SolvoRio.DonationSys.DonationModule
             {
                 if (mP[0] != rowDetails)
                 {
-                    // The stored handle is used as an index into the DonMasterDetails rows, which
-                    // assumes grid row handles match table row positions.
-                    dr = DBDataSetGrid.Tables["DonMasterDetails"].Rows[mP[0]];
-                    dr["SELECT"] = false;
+                    // The stored handle is resolved through the grid view, so sorting or
+                    // filtering still finds the remembered row.
+                    dr = this.gridView1.GetDataRow(mP[0]);
+                    if (dr != null)
+                        dr["SELECT"] = false;
                     mP[0] = rowDetails;
                 }
             }

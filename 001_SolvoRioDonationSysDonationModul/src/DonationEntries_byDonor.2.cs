@@ -87,14 +87,18 @@ namespace SolvoRio.DonationSys.DonationModule
                     // The fallback looks the donor up by the ID shown in lookUpMemID instead of
                     // mID, and by donor alone without BH_ID.
                     drMemberPersonal = DBDataSet.Tables["MemberPersonal"].Select("MemberID = '" + lookUpMemID.Text + "'");
-                    txtName.Text = drMemberPersonal[0]["Name"].ToString().Trim();
-                    txtChineseName.Text = drMemberPersonal[0]["ChineseName"].ToString().Trim();
+                    if (drMemberPersonal.Length > 0)
+                    {
+                        txtName.Text = drMemberPersonal[0]["Name"].ToString().Trim();
+                        txtChineseName.Text = drMemberPersonal[0]["ChineseName"].ToString().Trim();
+                    }
                 }
                     
                 if (drMemberGroup != null )
                 {
                     drMemberGroup = DBDataSet.Tables["MemberGroup"].Select("Donor_MemberID = '" + lookUpMemID.Text + "'");
-                    txtBookHolderID.Text = drMemberGroup[0]["BookHolder_MemberID"].ToString().Trim();
+                    if (drMemberGroup.Length > 0)
+                        txtBookHolderID.Text = drMemberGroup[0]["BookHolder_MemberID"].ToString().Trim();
                 }
             }
         }

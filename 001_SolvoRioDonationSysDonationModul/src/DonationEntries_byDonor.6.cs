@@ -167,13 +167,14 @@ namespace SolvoRio.DonationSys.DonationModule
             }
             try
             {
-                // A failure here is shown to the user and swallowed, so the calling
-                // SaveButton_Click still reports success.
+                // A failure here is shown to the user and passed on to the calling
+                // SaveButton_Click.
                 db.SubmitChanges();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);               
+                throw;
             }
         }
 

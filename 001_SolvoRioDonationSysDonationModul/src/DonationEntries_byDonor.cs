@@ -241,9 +241,10 @@ namespace SolvoRio.DonationSys.DonationModule
 			}
 			else
 			{
-				// The table is added under the name given by ToADOTable. If the donor query
-				// returned nothing, dtm is a fresh unnamed DataTable, and the lookup by
+				// The table is added under the name "MemberPersonal", also when the donor query
+				// returned nothing and dtm is a fresh DataTable, since the lookup by
 				// "MemberPersonal" on the next line depends on that name.
+				dtm.TableName = "MemberPersonal";
 				DBDataSet.Tables.Add(dtm); 
 				DBDataSet.Tables["MemberPersonal"].Merge(dtm2);
 			}

@@ -158,9 +158,10 @@ namespace SolvoRio.DonationSys.DonationModule
 
         private void loadData()
         {
-            // Throws if lookupMemID.EditValue is null; with no matching profile the name boxes
-            // keep their previous text.
-            var query = db.Member_PersonalProfiles.Where(row => row.MemberID == this.lookupMemID.EditValue.ToString()).FirstOrDefault();
+            // A null lookupMemID.EditValue is read as an empty ID; with no matching profile the
+            // name boxes keep their previous text.
+            string memId = this.lookupMemID.EditValue != null ? this.lookupMemID.EditValue.ToString() : "";
+            var query = db.Member_PersonalProfiles.Where(row => row.MemberID == memId).FirstOrDefault();
 
             if (query != null)
             {
@@ -243,9 +244,9 @@ namespace SolvoRio.DonationSys.DonationModule
             var getdonortype = from getdonor in db.Member_PersonalProfiles where getdonor.MemberID == donorid select getdonor;
             foreach (var check in getdonortype)
             {
-                // Throws NullReferenceException when Category is null; only the first matching
+                // A null Category counts as not a donor category; only the first matching
                 // profile is looked at, thanks to the break.
-                if (check.Category.Contains("Donor"))
+                if (check.Category != null && check.Category.Contains("Donor"))
                 {
                     filter = false;
                 }
@@ -375,12 +376,12 @@ namespace SolvoRio.DonationSys.DonationModule
             string donorid = "";
             // Without a donor, Save quietly does nothing.
             if (lookupMemID.EditValue != null) donorid = lookupMemID.EditValue.ToString(); else return;
-            // Throws when the fund lookup's EditValue is null.
-            string fund = lookUpFundCode.EditValue.ToString().Trim();
+            // A null fund lookup EditValue is read as an empty code.
+            string fund = lookUpFundCode.EditValue != null ? lookUpFundCode.EditValue.ToString().Trim() : "";
             // This compares object references with a string, not text; an empty string from
             // elsewhere may not be caught here. The message refers to amount even though the fund
             // code is what is being checked.
-            if (lookUpFundCode.EditValue == "")
+            if (lookUpFundCode.EditValue == null || lookUpFundCode.EditValue == "")
             {
 
                 System.Windows.Forms.MessageBox.Show("Invalid Amount! Please key-in a valid amount");
@@ -575,10 +576,9 @@ namespace SolvoRio.DonationSys.DonationModule
                 {
                     DataRow[] dParent = new DataRow[] { };
                     // Reads Category and Name from the caller's Level1 row for this donor; with no
-                    // match dParent[0] throws and the empty catch swallows it, leaving the fund
-                    // list empty.
+                    // match the fund list is built from the donor's profile by loadFund instead.
                     dParent = DBDataSetGrid.Tables["Level1"].Select("Donor_MemberID = '" + lookupMemID.EditValue.ToString().Replace("'", "''") + "'");
-                    ControlLookupFundCode(dParent);
+                    if (dParent.Length > 0) ControlLookupFundCode(dParent); else loadFund();
                 }
             }
             catch (Exception)

@@ -159,7 +159,7 @@ namespace SolvoRio.DonationSys.DonationModule {
                     // A nullable sum is used, so a null Amount on any template row makes the whole
                     // total null. The total is then formatted as an empty string.
                     decimal? amt = 0;
-                    string memid = gridView1.GetRowCellDisplayText(e.ListSourceRowIndex, "Donor_MemberID").ToString();
+                    string memid = Convert.ToString(gridView1.GetListSourceRowCellValue(e.ListSourceRowIndex, "Donor_MemberID"));
                     if (memid != "")
                     {
                         // The total covers only templates for this donor under the current book
@@ -243,8 +243,8 @@ namespace SolvoRio.DonationSys.DonationModule {
                             // already contains that code when EditValue is assigned.
                             this.loadFund();
                             lookUpFundCode.EditValue = d["Fund_Code"].ToString();
-                            // This conversion throws if the Amount column is empty.
-                            txtAmtPop.EditValue = Convert.ToDecimal(d["Amount"].ToString());
+                            // An empty Amount column leaves the amount blank.
+                            txtAmtPop.EditValue = d.IsNull("Amount") ? null : (object)Convert.ToDecimal(d["Amount"].ToString());
                             mode = "EDIT";
                         }
                     }

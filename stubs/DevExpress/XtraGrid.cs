@@ -384,6 +384,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rowHandle >= 0 && rowHandle < rows.Count && column != null ? Value(rows[rowHandle], column) : null;
         }
 
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
+        {
+            return list != null && listSourceRowIndex >= 0 && listSourceRowIndex < list.Count ? ListData.Get(list[listSourceRowIndex], fieldName) : null;
+        }
+
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             var c = Columns[fieldName];

@@ -35,9 +35,9 @@ namespace SolvoRio.DonationSys.DonationModule
                 donorid = lookupMemID.EditValue.ToString();
             else
                 return;
-            string fund = lookUpFundCode.EditValue.ToString().Trim();
+            string fund = lookUpFundCode.EditValue != null ? lookUpFundCode.EditValue.ToString().Trim() : "";
 
-            if (lookUpFundCode.EditValue == "")
+            if (fund == "")
             {
                 MessageBox.Show("Invalid Amount! Please key-in a valid amount");
                 return;
@@ -158,7 +158,10 @@ namespace SolvoRio.DonationSys.DonationModule
                         MessageBox.Show("Record succesfully deleted!");
                     }
                     catch (Exception err)
-                    {                      
+                    {
+                        foreach (DonSaveTemplate pending in db.GetChangeSet().Deletes.OfType<DonSaveTemplate>().ToList())
+                            db.DonSaveTemplates.InsertOnSubmit(pending);
+                        MessageBox.Show(err.Message);
                     }
                 }
 
@@ -187,6 +190,10 @@ namespace SolvoRio.DonationSys.DonationModule
                     }
                     catch (Exception err)
                     {
+                        foreach (DonSaveTemplate pending in db.GetChangeSet().Deletes.OfType<DonSaveTemplate>().ToList())
+                            db.DonSaveTemplates.InsertOnSubmit(pending);
+                        Loadgrid2();
+                        MessageBox.Show(err.Message);
                     }
                 }
             }

@@ -136,8 +136,10 @@ namespace SolvoRio.DonationSys.DonationModule
         {
             Cursor.Current = Cursors.WaitCursor;//代表cursor
 
-            // EditValue is read here before the null check below, so a cleared selection throws at
-            // this line.
+            // A cleared selection has no member to load, so nothing below is run for it.
+            if (lookUpMemberID.EditValue == null)
+                return;
+
             txtMemID.Text = lookUpMemberID.EditValue.ToString();
             
             //auto generate VolunteerGroupItem for existing MemberGroupHdr

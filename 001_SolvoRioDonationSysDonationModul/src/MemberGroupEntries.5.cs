@@ -440,7 +440,8 @@ namespace SolvoRio.DonationSys.DonationModule
                 dr[0]["Collector"] = collector;
                 dr[0]["Collector_Remark"] = txtCollRemark.Text;
 
-                UpdateItem(dr[0]);
+                if (UpdateItem(dr[0]) == false)
+                    return;
 
                 string nid = lookMemID_Pop.EditValue.ToString().Trim();
                 string bhid = lookUpMemberID.EditValue.ToString().Trim();

@@ -181,7 +181,7 @@ namespace SolvoRio.DonationSys.DonationModule
             }
             if (!f && !f1)
             {
-                if (n != m)
+                if (e.Value1.ToString() != e.Value2.ToString())
                 {
                     e.Result = string.Compare(e.Value1.ToString().PadLeft(10), e.Value2.ToString().PadLeft(10));
                 }

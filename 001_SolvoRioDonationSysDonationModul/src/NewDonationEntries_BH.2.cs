@@ -139,10 +139,10 @@ namespace SolvoRio.DonationSys.DonationModule
 
 
 
-                    // The prefix is the stored Year and Month as ints, so a month below 10 has no
-                    // leading zero. Example: Year 2024, Month 3 gives "20243"; batch 202437 gives
-                    // suffix "7", and the result is 202438.
-                    string str1 = Convert.ToString(RA_DBColumn<int>.FormatValue(item["Year"])) + Convert.ToString(RA_DBColumn<int>.FormatValue(item["Month"]));
+                    // The prefix is the stored Year and the stored Month padded to two digits, as
+                    // in the new-series path. Example: Year 2024, Month 3 gives "202403"; batch
+                    // 2024037 gives suffix "7", and the result is 2024038.
+                    string str1 = Convert.ToString(RA_DBColumn<int>.FormatValue(item["Year"])) + Convert.ToInt32(RA_DBColumn<int>.FormatValue(item["Month"])).ToString("00");
                     // Substring throws if the stored batch number is shorter than its year-month
                     // prefix.
                     string PostBatchString = abc.Substring(str1.Length);
@@ -174,7 +174,7 @@ namespace SolvoRio.DonationSys.DonationModule
             {
                 count = 1;
                 // This path pads the month to two digits ("MM"). The path that raises an existing
-                // batch number uses the stored month without padding.
+                // batch number pads the stored month the same way.
                 count = Convert.ToInt32(yr + mh + count.ToString());
 
                 batch_date = Convert.ToString(DateTime.Today.Date);

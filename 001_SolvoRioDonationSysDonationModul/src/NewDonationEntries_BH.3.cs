@@ -77,7 +77,7 @@ namespace SolvoRio.DonationSys.DonationModule
             drw = Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.Web_DocAttachments].Select();
 
             //if no attachment, return
-            if (drw[0]["Attachments"] == null) return;
+            if (drw[0]["Attachments"] == null || drw[0]["Attachments"] == DBNull.Value) return;
 
             string FType = RA_DBColumn<string>.FormatValue(drw[0]["FileType"], "");
             if (FType == null)
@@ -94,6 +94,9 @@ namespace SolvoRio.DonationSys.DonationModule
             myConnection.Close();
 
             //SAVE FILE
+            FType = Path.GetExtension(FType);
+            string[] exeTypes = (Environment.GetEnvironmentVariable("PATHEXT") ?? "").ToLower().Split(';');
+            if (FType != "" && Array.IndexOf(exeTypes, FType.ToLower()) >= 0) return;
             string WriteTo = Application.StartupPath + "\\attachment";
             FileStream fs = new FileStream(WriteTo + FType, FileMode.Create);
             fs.Write(fileBytes, 0, fileBytes.Length);
@@ -191,7 +194,7 @@ namespace SolvoRio.DonationSys.DonationModule
 				DataRow[] drw;
 				drw = Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.DonFund].Select();
 
-				if (drw.Length > 0)
+				if (drw.Length == 0)
 				{
 					//Insert Record into DonFund					
 					InsertFund();
@@ -282,6 +285,8 @@ namespace SolvoRio.DonationSys.DonationModule
                     UpdateDonMas();
                 else
                     InsertDonMas();
+
+                RetVal = true;
             }
             catch (Exception ex)
             {
@@ -345,6 +350,7 @@ namespace SolvoRio.DonationSys.DonationModule
 							Save_Key = DonFund_DBClass.Set_TableKey(Save_Key);
 
 							RetVal = DonFund_DBClass.SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoDonFund);
+							if (!RetVal) return RetVal;
 	                        decimal _difference = RA_DBColumn<decimal>.FormatValue(drw1[i]["Amount"], "");
 							deductdiscrepancy(_difference);
 						}
@@ -385,6 +391,7 @@ namespace SolvoRio.DonationSys.DonationModule
 							Save_Key = DonDtl_DBClass.Set_TableKey(Save_Key);
 
 							RetVal = DonDtl_DBClass.SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoDonDtl);
+							if (!RetVal) return RetVal;
 						}
 					}
 				}

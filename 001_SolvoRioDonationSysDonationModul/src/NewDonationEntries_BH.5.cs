@@ -479,7 +479,7 @@ namespace SolvoRio.DonationSys.DonationModule
             { mandatory = false; MessageBox.Show("Please select a transaction type", "Attachment"); cmbType.Focus(); }
             else if (lookBankID.EditValue == null)
             { mandatory = false; MessageBox.Show("Please select a bank", "Attachment"); lookBankID.Focus(); }
-            else if (Convert.ToDouble(txtAmountAttach.Text) <= 0)
+            else if (string.IsNullOrWhiteSpace(txtAmountAttach.Text) || Convert.ToDouble(txtAmountAttach.Text) <= 0)
             { mandatory = false; MessageBox.Show("Please key in an amount", "Attachment"); txtAmountAttach.Focus(); }
             return mandatory;
         }

@@ -135,10 +135,10 @@ return blnNewBatch;
                                 BookHolder_MemberID = mID,
                                 Active = "Yes",
                                 Branch_ID = RA_DBColumn<string>.FormatValue(
-                                            Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.MemberGroupHdr].Rows[0]["Branch_ID"], ""),
+                                            Trx_DBLayer.DBDataset.Tables["MemberPersonal"].Rows[0]["Branch_ID"], ""),
                                 Created_Date = System.DateTime.Now,
                                 Group_No = RA_DBColumn<string>.FormatValue(
-                                            Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.MemberGroupHdr].Rows[0]["Volunteer_Group_No"], ""),
+                                            Trx_DBLayer.DBDataset.Tables["MemberPersonal"].Rows[0]["Volunteer_Group_No"], ""),
                                 LastUpdate_Date = System.DateTime.Now
                             };
                             db.MemberGroupHdrs.InsertOnSubmit(InsertGroupHdr);
@@ -172,9 +172,9 @@ return blnNewBatch;
                                 Page_No = "1",
                                 Column_No = "1",
                                 Branch_ID = RA_DBColumn<string>.FormatValue(
-                                            Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.MemberGroupHdr].Rows[0]["Branch_ID"], ""),
+                                            Trx_DBLayer.DBDataset.Tables["MemberPersonal"].Rows[0]["Branch_ID"], ""),
                                 Volunteer_Group_No = RA_DBColumn<string>.FormatValue(
-                                            Trx_DBLayer.DBDataset.Tables[SolvoLia_TableInfo.TableName.MemberGroupHdr].Rows[0]["Volunteer_Group_No"], ""),
+                                            Trx_DBLayer.DBDataset.Tables["MemberPersonal"].Rows[0]["Volunteer_Group_No"], ""),
                                 Print_Receipt = "Monthly"
                             };
                             // Like the header, this is only queued on db and is saved with the

@@ -67,15 +67,15 @@ namespace SolvoRio.DonationSys.DonationModule
             return true;
         }
         /// <summary>
-        /// The book holder lookup assumes a donor is already picked: DonorID is read from
-        /// lookDOnID_Pop.EditValue, which must not be null here.
+        /// The book holder lookup expects a donor to be picked: DonorID is read from
+        /// lookDOnID_Pop.EditValue, and an empty donor matches no branch.
         /// </summary>
         private void lookBHID_Pop_EditValueChanged(object sender, EventArgs e)
         {
-            if (lookBHID_Pop.EditValue.ToString() != "")
+            if (lookBHID_Pop.EditValue != null && lookBHID_Pop.EditValue.ToString() != "")
             {
                 string BookHolderID = lookBHID_Pop.EditValue.ToString();
-                string DonorID = lookDOnID_Pop.EditValue.ToString();
+                string DonorID = Convert.ToString(lookDOnID_Pop.EditValue);
                 // The branch comes from the member group row matching both the donor and the book
                 // holder; with no such row, FirstOrDefault leaves the branch empty (null).
                 var branchid = from mbgroup in db.MemberGroupItms

@@ -264,11 +264,11 @@ namespace SolvoRio.DonationSys.MasterModule
                 }
 
                 // When a date is entered, dTime stays at default(DateTime), which formats as
-                // "01/01/0001". The editor value is stored only if the current DOB field formats
-                // differently. If they match, 01/01/0001 is stored instead.
+                // "01/01/0001". The editor value is stored whenever a date is entered.
+                // Otherwise dTime (1/1/1900) is stored.
                 string tDate1 = dTime.ToString("dd/MM/yyyy");
                 string tDate2 = DOB.ToString("dd/MM/yyyy");
-                if (tDate1 != tDate2)
+                if (txtDOB.EditValue != null)
                     DOB = Convert.ToDateTime(txtDOB.EditValue);
                 else
                     DOB = dTime;

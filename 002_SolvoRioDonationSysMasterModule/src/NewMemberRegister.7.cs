@@ -196,9 +196,10 @@ namespace SolvoRio.DonationSys.MasterModule
 
 
                 // Category strings must match the combo items exactly after trimming. Anything
-                // unmatched maps to index 6, the last item. A null Category throws here, because
-                // ToString is called on it.
-                if (userresult.Category.ToString().Trim() == "Donor")
+                // unmatched maps to index 6, the last item. A null Category also maps to index 6.
+                if (userresult.Category == null)
+                    cmbCategory.SelectedIndex = 6;
+                else if (userresult.Category.ToString().Trim() == "Donor")
                 {
                     cmbCategory.SelectedIndex = 0;
                 }

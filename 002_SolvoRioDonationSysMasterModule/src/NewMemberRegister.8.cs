@@ -297,7 +297,7 @@ namespace SolvoRio.DonationSys.MasterModule
 
         private void cmbCategory_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            if (cmbCategory.EditValue.ToString() == "Donor")
+            if (Convert.ToString(e.NewValue) != "Donor")
             {
                 lblDonorType.Visible = false;
                 rdoDonorType.Visible = false;

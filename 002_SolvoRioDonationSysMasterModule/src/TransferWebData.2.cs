@@ -179,7 +179,7 @@ namespace SolvoRio.DonationSys.MasterModule
         public delegate void StringDelegate(string lblMsgIn);
         /// <summary>
         /// When called from a worker thread, this marshals itself to the UI thread. After the
-        /// Invoke returns, control still falls through to the assignment on the calling thread.
+        /// Invoke returns, it returns without assigning on the calling thread.
         /// </summary>
         private void setlabelmessage(string lblMsg)
         {
@@ -187,6 +187,7 @@ namespace SolvoRio.DonationSys.MasterModule
             {
                 StringDelegate sd = new StringDelegate(setlabelmessage);
                 this.Invoke(sd, new object[] { (string)lblMsg });
+                return;
             }
             ErrMsg.Text = lblMsg;
         }
@@ -198,6 +199,7 @@ namespace SolvoRio.DonationSys.MasterModule
             {
                 StringDelegate sd = new StringDelegate(setlabelmessage2);
                 this.Invoke(sd, new object[] { (string)lblMsg });
+                return;
             }
             lblstatus.Text = lblMsg ;
         }
@@ -208,6 +210,7 @@ namespace SolvoRio.DonationSys.MasterModule
             {
                 StringDelegate sd = new StringDelegate(setlabelmessage3);
                 this.Invoke(sd, new object[] { (string)lblMsg });
+                return;
             }
             lblstatus.Text = lblMsg;
         }

@@ -646,8 +646,8 @@ namespace SolvoRio.DonationSys.MasterModule
                         DBDataSet.Reset();
                         DBDataSet = ToDataSet(downloadWebTemplateXML);
                         DBUpdate = ToDataSet(downloadWebTemplateXML);
-                        // The failure message only records that the table is missing. The Select
-                        // below still indexes DonSaveTemplate and throws on a null table.
+                        // The failure message only records that the table is missing. When it is
+                        // missing, no rows are selected below.
                         if (DBDataSet.Tables.Contains("DonSaveTemplate"))
                         {
                             lblMsg += "Successfully download template data.\n";
@@ -658,7 +658,7 @@ namespace SolvoRio.DonationSys.MasterModule
                         }
                         setlabelmessage(lblMsg);
                         backgroundWorker1.ReportProgress(5);
-                        DataRow[] drL1 = DBDataSet.Tables["DonSaveTemplate"].Select();
+                        DataRow[] drL1 = DBDataSet.Tables.Contains("DonSaveTemplate") ? DBDataSet.Tables["DonSaveTemplate"].Select() : new DataRow[0];
                         
                         
                         tcounter = drL1.Count();

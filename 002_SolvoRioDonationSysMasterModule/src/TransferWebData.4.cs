@@ -194,6 +194,8 @@ namespace SolvoRio.DonationSys.MasterModule
                 // succeeded.
                 dcounter++;
 
+                DiscardPendingChanges();
+
                 lblMsg += " Unable to complete operation on book table. Book Holder :" + dr["BookHolder_MemberID"].ToString() + ", Book No : " + dr["Book_No"].ToString() + "\n";
 
                 setlabelmessage(lblMsg);
@@ -202,6 +204,16 @@ namespace SolvoRio.DonationSys.MasterModule
                 // in this handler, the exception leaves the method.
                 Ds.Tables["Book"].Rows.Remove(dr);
             }
+        }
+
+        private void DiscardPendingChanges()
+        {
+            ChangeSet cs = db.GetChangeSet();
+            db.Refresh(RefreshMode.OverwriteCurrentValues, cs.Updates);
+            foreach (object o in cs.Inserts)
+                db.GetTable(o.GetType()).DeleteOnSubmit(o);
+            foreach (object o in cs.Deletes)
+                db.GetTable(o.GetType()).InsertOnSubmit(o);
         }
 
         /// <summary>

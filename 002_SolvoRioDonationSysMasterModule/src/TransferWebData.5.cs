@@ -122,9 +122,7 @@ namespace SolvoRio.DonationSys.MasterModule
             string BookHolder_MemberID = dr["BookHolder_MemberID"].ToString();
             string Branch_ID = dr["Branch_ID"].ToString();
             string Notify_Subject = dr["Notify_Subject"].ToString();
-            Notify_Subject = Notify_Subject.Replace("'", "''");
             string Notify_Message = dr["Notify_Message"].ToString();
-            Notify_Message = Notify_Message.Replace("'", "''");
             DateTime Created_Date = Convert.ToDateTime(dr["Created_Date"].ToString());
             // Every notice saved here gets status "C", whether it is new or updated.
             string Download_Status = "C";
@@ -226,6 +224,7 @@ namespace SolvoRio.DonationSys.MasterModule
             {
                 lblMsg += ex.Message;
                 dcounter = dcounter + 1;
+                DiscardPendingChanges();
                 // The attachment length is appended straight after the ID with no separator, so an
                 // ID of 12 with a length of 3456 shows as "123456".
                 lblMsg = lblMsg + " Unable to insert Web_DocAttachment for ID :" + dr["ID"].ToString() + attachment_length + "\n";
@@ -289,16 +288,14 @@ namespace SolvoRio.DonationSys.MasterModule
         }
 
         /// <summary>
-        /// The MemoryStream is created from the caller's byte array and is disposed when the using
-        /// block ends.
+        /// The MemoryStream is created from the caller's byte array and stays open for the
+        /// lifetime of the returned image.
         /// </summary>
         public Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            using (var ms = new System.IO.MemoryStream(byteArrayIn))
-            {
-                Image returnImage = Image.FromStream(ms);
-                return returnImage;
-            }
+            var ms = new System.IO.MemoryStream(byteArrayIn);
+            Image returnImage = Image.FromStream(ms);
+            return returnImage;
         }
 
         private byte[] ImageToByteArray(Image imageIn)

@@ -181,6 +181,7 @@ namespace SolvoRio.DonationSys.MasterModule
                         DBDataSet = ToDataSet(getstr2);
              
                     }
+                    DataTable remoteWebUp = ccount != 0 && DBDataSet.Tables.Contains("Web_UserProfile") ? DBDataSet.Tables["Web_UserProfile"].Copy() : null;
 
                     var updatewebmemberp = db.Upload_MemberProfiles.Where(h => h.Operation == "UPDATE");
                     
@@ -196,7 +197,7 @@ namespace SolvoRio.DonationSys.MasterModule
                         var update2 = userinlan.FirstOrDefault();
                         // fdr is the downloaded remote row for this member, or null when the web
                         // service has none.
-                        DataRow fdr = DBDataSet.Tables["Web_UserProfile"].Select("MemberID = '" + getchanges.MemberID + "'").SingleOrDefault();
+                        DataRow fdr = remoteWebUp == null ? null : remoteWebUp.Select("MemberID = '" + getchanges.MemberID + "'").SingleOrDefault();
                         // There are three outcomes. With no local web profile, the remote one is
                         // deleted. With a local profile but no remote row, it is added. With both
                         // present, it is updated.
@@ -224,7 +225,7 @@ namespace SolvoRio.DonationSys.MasterModule
                                 {
                                     DataTable dt = ToDataTable(db, webup, "Web_UserProfile");
                                     // This reset discards the downloaded remote table. Later loop
-                                    // iterations then look up members in the table built here.
+                                    // iterations look up members in the copy taken before the loop.
                                     DBDataSet.Reset();
                                     DBDataSet.Tables.Add(dt);
                                     SetNullDB();
@@ -428,8 +429,8 @@ namespace SolvoRio.DonationSys.MasterModule
                     setlabelmessage(lblMsg);
                     backgroundWorker2.ReportProgress(5);
                     DBDataSet.Reset();
-                    // DBDataSet is replaced by the parsed download. The "Failed" message below is
-                    // only logged, and processing goes on either way.
+                    // DBDataSet is replaced by the parsed download. After the "Failed" message
+                    // below is logged, the case stops.
                     DBDataSet = ToDataSet(strcsdata);
 
                     if (DBDataSet.Tables.Contains("CountryState"))
@@ -439,6 +440,9 @@ namespace SolvoRio.DonationSys.MasterModule
                     else
                     {
                         lblMsg += "Failed to download Web Records.\n";
+                        setlabelmessage(lblMsg);
+                        downloadStarted = false;
+                        break;
                     }
 
                     setlabelmessage(lblMsg);
@@ -542,6 +546,9 @@ namespace SolvoRio.DonationSys.MasterModule
                     else
                     {
                         lblMsg += "Failed to download Web Records.\n";
+                        setlabelmessage(lblMsg);
+                        downloadStarted = false;
+                        break;
                     }
 
                     setlabelmessage(lblMsg);
@@ -635,6 +642,9 @@ namespace SolvoRio.DonationSys.MasterModule
                     else
                     {
                         lblMsg += "Failed to download Web Records.\n";
+                        setlabelmessage(lblMsg);
+                        downloadStarted = false;
+                        break;
                     }
                     backgroundWorker2.ReportProgress(74);
                     setlabelmessage(lblMsg);
@@ -724,6 +734,9 @@ namespace SolvoRio.DonationSys.MasterModule
                     else
                     {
                         lblMsg += "Failed to download Web Records.\n";
+                        setlabelmessage(lblMsg);
+                        downloadStarted = false;
+                        break;
                     }
 
                     setlabelmessage(lblMsg);
@@ -824,7 +837,7 @@ namespace SolvoRio.DonationSys.MasterModule
                     }
 
 
-                    DataRow[] discs = DBDataSet.Tables["DonDiscrepancy"].Select();
+                    DataRow[] discs = DBDataSet.Tables.Contains("DonDiscrepancy") ? DBDataSet.Tables["DonDiscrepancy"].Select() : new DataRow[0];
 
                     lblMsg += "Searching for Updates...\n";
                     setlabelmessage(lblMsg);

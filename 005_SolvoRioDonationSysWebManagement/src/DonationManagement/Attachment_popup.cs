@@ -45,9 +45,9 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
 
         private void Attachment_popup_Load(object sender, EventArgs e)
         {
-            LoadData();
             LoadBankType();
             LoadLookupBankCode();
+            LoadData();
             CalculateCurrentDiscrepancy();
         }
         private void Attachment_popup_FormClosing(object sender, FormClosingEventArgs e)
@@ -154,7 +154,7 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
                 MessageBox.Show("Please select a bank", "Attachment");
                 lookBankID.Focus();
             }
-            else if (Convert.ToDouble(txtAmount.Text) <= 0)
+            else if (txtAmount.Text.Trim() == "" || Convert.ToDouble(txtAmount.Text) <= 0)
             {
                 chkResult = false;
                 MessageBox.Show("Please key in an amount", "Attachment");
@@ -273,6 +273,7 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
                     img = FileToByteArray(txtImagePath.Text);
                     bImage = new Binary(img);
                     beWB_DocAttachment.Attachments = bImage;
+                    beWB_DocAttachment.FileType = Path.GetExtension(txtImagePath.Text);
                 }
                 SolvoRio.DonationSys.MemberManagement.SolvoLiaGeneric.Insert(beWB_DocAttachment);
 

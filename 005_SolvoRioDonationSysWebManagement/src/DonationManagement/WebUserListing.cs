@@ -460,9 +460,9 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
                 }
                 else
                 {
-                    // Only a single-row change is queued for upload; the multi-row branch below
-                    // saves the status but adds no Upload_MemberProfile record. A failed single
-                    // activation also skips the grid reload, so ticks stay in place.
+                    // Each activated member is queued for upload, here and in the multi-row
+                    // branch below. A failed single activation also skips the grid reload, so
+                    // ticks stay in place.
                     addtoupload(mID, "UPDATE");
                     MessageBox.Show("Web User activated!");
                     gridlisting_load();
@@ -487,6 +487,7 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
                     }
                     else
                     {
+                        addtoupload(mID, "UPDATE");
                         iPASS++;
                     }
                 }
@@ -556,6 +557,7 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
                     }
                     else
                     {
+                        addtoupload(mID, "UPDATE");
                         iPASS++;
                     }
                 }

@@ -123,9 +123,10 @@ namespace SolvoRio.DonationSys.WebManagement
                 Cursor.Current = Cursors.WaitCursor;
 
                 SubmittedDonList f = new SubmittedDonList();
+                OpenFLag = true;
 
-                // OpenFLag is set to false above and never changed, so this method always returns
-                // false and never calls OpenSingleForm.
+                // OpenFLag is set once the form has been created, so OpenSingleForm is called and
+                // the method returns true.
                 if (OpenFLag == false)
                 {
                     Status = false;

@@ -91,7 +91,7 @@ namespace SolvoRio.DonationSys.WebManagement
             if (Convert.ToString(txtemailto.EditValue) == ""){
              System.Windows.Forms.MessageBox.Show("Please key-in Recipient email address!");  
            }
-            else if (!IsValidEmail(txtemailto.EditValue.ToString()))
+            else if (!txtemailto.EditValue.ToString().Replace(" ", string.Empty).Replace(",", ";").Split(';').All(IsValidEmail))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid email address!");  
             }

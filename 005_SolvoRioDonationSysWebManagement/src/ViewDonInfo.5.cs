@@ -37,6 +37,7 @@ namespace SolvoRio.DonationSys.WebManagement
 
             // Inserts start only when every row passed FundCodeChecking. A single failing row
             // means no DonFund rows are inserted from this batch.
+            ItisOK = Error_Count == 0;
             if (Error_Count == 0)
             {
                 for (Int32 i = 0; i < dt.Rows.Count; i++)

@@ -87,9 +87,8 @@ namespace SolvoRio.DonationSys.WebManagement
                 {
                     ReceiptNoH_T = dataRow["ReceiptNo"].ToString().Split(' ');
                     // Stored receipt numbers look like "RN 0042": the part after the single space
-                    // is parsed. A value with no space makes index 1 out of range and throws, so
-                    // one malformed receipt stops the whole run.
-                    if (TryConv2Num(ReceiptNoH_T[1], ref i)) 
+                    // is parsed. A value with no space is skipped.
+                    if (ReceiptNoH_T.Length > 1 && TryConv2Num(ReceiptNoH_T[1], ref i))
                     {
 
                         if (i > iMax)

@@ -180,7 +180,7 @@ namespace SolvoRio.DonationSys.WebManagement
                 }
                 catch (Exception w)
                 {
-
+                    MessageBox.Show(w.ToString(), "Error Transfer!");
                 }
             }
         }

@@ -221,13 +221,14 @@ namespace SolvoRio.DonationSys.WebManagement
                     Bank_ID = lookBankID.EditValue.ToString().Trim(),
                     BankIn_DateTime = bankin_date,
                 };
-                // The file type is not set here, unlike in update_attachment, so an inserted slip
-                // keeps the entity's default FileType.
+                // The file type is set here as in update_attachment, so an inserted slip stores
+                // the extension of its attached file.
                 if (txtImagePath.Text != "")
                 {
                     pic = FileToByteArray(txtImagePath.Text);
                     bin = new Binary(pic);
                     doc_attach.Attachments = bin;
+                    doc_attach.FileType = Path.GetExtension(txtImagePath.Text);
                 }
                 SolvoLiaGeneric.Insert(doc_attach);
                 // The path is cleared after a successful insert so the next save does not attach
@@ -265,8 +266,8 @@ namespace SolvoRio.DonationSys.WebManagement
         /// <returns>Array bytes</returns>
         public byte[] FileToByteArray(string _FileName)
         {
-            // The buffer stays null when opening or reading fails, and the error is written only
-            // to the console.
+            // When opening or reading fails, the error is written to the console and passed on
+            // to the caller.
             byte[] _Buffer = null;
 
             try
@@ -292,6 +293,7 @@ namespace SolvoRio.DonationSys.WebManagement
             {
                 // Error
                 Console.WriteLine("Exception caught in process: {0}", _Exception.ToString());
+                throw;
             }
 
             // return buffer
@@ -452,6 +454,7 @@ namespace SolvoRio.DonationSys.WebManagement
         private bool checkAttachmentMandatory()
         {
             bool ret = true;
+            double amount;
 
             // The checks run in order. Only the first failure is reported and focused, and later
             // fields are not checked until it is corrected.
@@ -467,7 +470,7 @@ namespace SolvoRio.DonationSys.WebManagement
                 MessageBox.Show("Please select a bank", "Attachment");
                 lookBankID.Focus();
             }            
-            else if (Convert.ToDouble(txtAmount.Text) <= 0)
+            else if (!double.TryParse(txtAmount.Text, out amount) || amount <= 0)
             {
                 ret = false;
                 MessageBox.Show("Please key in an amount", "Attachment");
@@ -555,7 +558,7 @@ namespace SolvoRio.DonationSys.WebManagement
             {                
                 case "Amount":
                     {
-                        if (e.Value != null)
+                        if (e.Value != null && e.Value != DBNull.Value)
                         {
                             amt = Convert.ToDecimal(e.Value.ToString());
                             str_amt = string.Format("{0:c}", amt);

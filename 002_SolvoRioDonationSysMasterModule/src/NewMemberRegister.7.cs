@@ -399,14 +399,11 @@ namespace SolvoRio.DonationSys.MasterModule
         /// <param name="byteArrayIn"></param>
         public System.Drawing.Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            // Image.FromStream expects its stream to stay open for the image's lifetime. Here the
-            // stream is disposed on return, so later operations that reread the source data may
-            // fail.
-            using (var MS = new MemoryStream(byteArrayIn))
-            {
-                System.Drawing.Image image = System.Drawing.Image.FromStream(MS);
-                return image;
-            }
+            // Image.FromStream expects its stream to stay open for the image's lifetime, so the
+            // stream is left open for the returned image.
+            var MS = new MemoryStream(byteArrayIn);
+            System.Drawing.Image image = System.Drawing.Image.FromStream(MS);
+            return image;
         }
 
 

@@ -47,11 +47,9 @@ namespace SolvoRio.DonationSys.WebManagement
 
         public System.Drawing.Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
-            {
-                System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
-                return returnImage;
-            }
+            MemoryStream ms = new MemoryStream(byteArrayIn);
+            System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
+            return returnImage;
         }
 
         private void getUserData()

@@ -66,7 +66,7 @@ namespace SolvoRio.DonationSys.DonationModule
 
                 lookBankID.Focus();
             }
-            else if (Convert.ToDouble(txtAmountAttach.Text) <= 0)
+            else if (string.IsNullOrWhiteSpace(txtAmountAttach.Text) || Convert.ToDouble(txtAmountAttach.Text) <= 0)
             {
                 lTrue = false;
 

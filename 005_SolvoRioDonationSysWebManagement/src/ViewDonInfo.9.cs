@@ -321,7 +321,7 @@ namespace SolvoRio.DonationSys.WebManagement
                     //Uncheck the row that was previsouly selected
                     if (mP[0] != RowIndex)
                     {
-                        DataRow oldRow = DBDataSet.Tables["Web_DocAttachments"].Rows[mP[0]];
+                        DataRow oldRow = gridView2.GetDataRow(mP[0]);
                         oldRow["SELECT"] = false;
                         // The new row becomes the remembered selection only when it differs from
                         // the previous one. Clicking the same row again leaves mP unchanged.

@@ -39,8 +39,8 @@ namespace SolvoRio.DonationSys.DonationModule {
             foreach (var getcode in getdonors)
             {
                 // Only the first matching profile is read. A category containing "Donor" clears
-                // the filter, and any other category sets it.
-                filter = (getcode.Category.Contains("Donor")) ? false : true;
+                // the filter, and any other category, or none, sets it.
+                filter = (getcode.Category != null && getcode.Category.Contains("Donor")) ? false : true;
                 if (getcode.Name != null) name = getcode.Name.ToString().Trim();
                 break;
             }

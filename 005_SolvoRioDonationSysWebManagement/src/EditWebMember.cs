@@ -101,7 +101,9 @@ namespace SolvoRio.DonationSys.WebManagement
                     rdoSex.SelectedIndex = 0;
                 else
                     rdoSex.SelectedIndex = 1;
-                if (info.Category.ToString().Trim() == "Donor")
+                if (info.Category == null)
+                    cmbCategory.SelectedIndex = 6;
+                else if (info.Category.ToString().Trim() == "Donor")
                 {
                     cmbCategory.SelectedIndex = 0;
                 }

@@ -148,7 +148,7 @@ namespace SolvoRio.DonationSys.Tests
         [Fact]
         public void EditMember_PickedInTheEditListing_SavesTheProfileAndWebProfileAndReopensTheListing()
         {
-            Member("NME0001", "NM-IC-E1");
+            Member("NME0001", "NM-IC-E1", null);
             Db.Exec("INSERT INTO Web_UserProfile (MemberID, UserName, NRIC) VALUES ('NME0001', 'Member NME0001', 'NM-IC-E1')");
             Ui.Run(main =>
             {

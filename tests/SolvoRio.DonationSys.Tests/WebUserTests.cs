@@ -154,6 +154,7 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Equal("Active", WebUserValue("WU101", "Status"));
                 Assert.Equal("Active", WebUserValue("WU102", "Status"));
                 Assert.Equal("Inactive", WebUserValue("WU103", "Status"));
+                Assert.Equal(new[] { 1, 1, 0 }, new[] { Uploads("WU101"), Uploads("WU102"), Uploads("WU103") });
             });
         }
 

@@ -152,7 +152,7 @@ namespace SolvoRio.DonationSys.DonationModule
 
         private void repositoryItemCheckSelect_Click(object sender, System.EventArgs e)
         {
-            int rowDetails = Convert.ToInt32(this.gridView1.FocusedRowHandle);
+            int rowDetails = this.gridView1.FocusedRowHandle;
             DataRow dr;
             // mP holds the handle of the one row whose SELECT box stays checked. Clicking another
             // row clears SELECT on the remembered row and remembers the new one, so at most one

@@ -225,7 +225,7 @@ namespace SolvoRio.DonationSys.DonationModule
             bool blnResult = true;
             // An empty ID marks a row that was never saved. It is skipped and still reported as
             // success.
-            if (Convert.ToString(dr["ID"].ToString()) != "")
+            if (dr["ID"].ToString() != "")
             {
                 var query =
                  from UI in db.MemberGroupItms

@@ -526,7 +526,7 @@ namespace SolvoRio.DonationSys.DonationModule
             try
             {
 
-                int selectedRowHandle = Convert.ToInt32(this.gridView1.FocusedRowHandle);
+                int selectedRowHandle = this.gridView1.FocusedRowHandle;
                 DataRow P = gridView1.GetDataRow(selectedRowHandle);
 
                 DataRow[] dr1 = DBDataSetGrid.Tables["TableGrid"].Select("SELECT = '" + true + "'");

@@ -57,7 +57,7 @@ namespace SolvoRio.DonationSys.DonationModule
 
         private void repositoryItemHyperLink_Click(object sender, EventArgs e)
         {
-            int rHandle = Convert.ToInt32(gridView3.FocusedRowHandle);
+            int rHandle = gridView3.FocusedRowHandle;
             DataRow drw = gridView3.GetDataRow(rHandle);
             object id = drw["ID"];
             ProcessRequest(id);

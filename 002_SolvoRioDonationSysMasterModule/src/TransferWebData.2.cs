@@ -186,7 +186,7 @@ namespace SolvoRio.DonationSys.MasterModule
             if (ErrMsg.InvokeRequired)
             {
                 StringDelegate sd = new StringDelegate(setlabelmessage);
-                this.Invoke(sd, new object[] { (string)lblMsg });
+                this.Invoke(sd, new object[] { lblMsg });
                 return;
             }
             ErrMsg.Text = lblMsg;
@@ -198,7 +198,7 @@ namespace SolvoRio.DonationSys.MasterModule
             if (ErrMsg.InvokeRequired)
             {
                 StringDelegate sd = new StringDelegate(setlabelmessage2);
-                this.Invoke(sd, new object[] { (string)lblMsg });
+                this.Invoke(sd, new object[] { lblMsg });
                 return;
             }
             lblstatus.Text = lblMsg ;
@@ -209,7 +209,7 @@ namespace SolvoRio.DonationSys.MasterModule
             if (ErrMsg.InvokeRequired)
             {
                 StringDelegate sd = new StringDelegate(setlabelmessage3);
-                this.Invoke(sd, new object[] { (string)lblMsg });
+                this.Invoke(sd, new object[] { lblMsg });
                 return;
             }
             lblstatus.Text = lblMsg;

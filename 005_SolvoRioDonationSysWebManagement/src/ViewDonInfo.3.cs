@@ -121,7 +121,7 @@ namespace SolvoRio.DonationSys.WebManagement
         }
         private void repositoryItemHyperLink_Click(object sender, EventArgs e)
         {
-            int CRow = Convert.ToInt32(gridView2.FocusedRowHandle);
+            int CRow = gridView2.FocusedRowHandle;
             DataRow dRow = gridView2.GetDataRow(CRow);
             object objId = dRow["ID"];
             ProcessRequest(objId);

@@ -312,7 +312,7 @@ namespace SolvoRio.DonationSys.WebManagement
             try
             {
 
-                int RowIndex = Convert.ToInt32(gridView2.FocusedRowHandle);
+                int RowIndex = gridView2.FocusedRowHandle;
 
                 // mP[0] remembers the last checked attachment row. It is cleared here so that only
                 // one attachment row carries SELECT = true at a time.

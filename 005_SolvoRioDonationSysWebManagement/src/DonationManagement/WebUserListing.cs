@@ -348,7 +348,7 @@ namespace SolvoRio.DonationSys.WebManagement.DonationManagement
             bool retValue = false;
             // GetDataRow returns null for handles that are not data rows, such as the auto filter
             // row.
-            int iRWNo = Convert.ToInt32(gridView1.FocusedRowHandle);
+            int iRWNo = gridView1.FocusedRowHandle;
             DataRow row = gridView1.GetDataRow(iRWNo);
             if (row != null)
             {

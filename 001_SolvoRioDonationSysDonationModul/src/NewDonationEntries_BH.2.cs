@@ -134,7 +134,7 @@ namespace SolvoRio.DonationSys.DonationModule
 
                     // Count no of batch no
 
-                    string abc = Convert.ToString(RA_DBColumn<int>.FormatValue(item["Batch_No"]));
+                    string batchNoText = Convert.ToString(RA_DBColumn<int>.FormatValue(item["Batch_No"]));
 
 
 
@@ -142,15 +142,15 @@ namespace SolvoRio.DonationSys.DonationModule
                     // The prefix is the stored Year and the stored Month padded to two digits, as
                     // in the new-series path. Example: Year 2024, Month 3 gives "202403"; batch
                     // 2024037 gives suffix "7", and the result is 2024038.
-                    string str1 = Convert.ToString(RA_DBColumn<int>.FormatValue(item["Year"])) + Convert.ToInt32(RA_DBColumn<int>.FormatValue(item["Month"])).ToString("00");
+                    string batchPrefix = Convert.ToString(RA_DBColumn<int>.FormatValue(item["Year"])) + Convert.ToInt32(RA_DBColumn<int>.FormatValue(item["Month"])).ToString("00");
                     // Substring throws if the stored batch number is shorter than its year-month
                     // prefix.
-                    string PostBatchString = abc.Substring(str1.Length);
+                    string PostBatchString = batchNoText.Substring(batchPrefix.Length);
                     count = Convert.ToInt32(PostBatchString);
                     count++;
                     // The count is joined back onto the prefix as text and then parsed again as an
                     // int. A suffix that grows past the int range makes this conversion throw.
-                    count = Convert.ToInt32(str1 + count.ToString());
+                    count = Convert.ToInt32(batchPrefix + count.ToString());
 
 
 

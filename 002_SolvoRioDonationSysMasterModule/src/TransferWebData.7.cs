@@ -849,12 +849,12 @@ namespace SolvoRio.DonationSys.MasterModule
                     var discrepancy = db.DonDiscrepancies;
                     // "N" marks new discrepancies and "U" marks updated ones. Both become "C" once
                     // sent.
-                    var test1 = from gn in discrepancy where gn.Download_Status == "N" select gn;
+                    var newDiscrepancies = from gn in discrepancy where gn.Download_Status == "N" select gn;
                     backgroundWorker2.ReportProgress(59);
 
                     // The status changes only in memory here. It reaches the database through
                     // SubmitChanges, which runs only after the service call returns.
-                    foreach (var iniddisc in test1)
+                    foreach (var iniddisc in newDiscrepancies)
                     {
                         SolvoRio.DonationSys.MemberManagement.DonDiscrepancy updatedisc = iniddisc;
 
@@ -866,7 +866,7 @@ namespace SolvoRio.DonationSys.MasterModule
                     // This query runs again in SQL, where the rows still hold "N". Because of LINQ
                     // to SQL identity tracking, the objects it returns are the same tracked
                     // instances, so the serialized rows already show "C".
-                    var gupddisc = db.DonDiscrepancies.Where(getupddisc => test1.Contains(getupddisc));
+                    var gupddisc = db.DonDiscrepancies.Where(getupddisc => newDiscrepancies.Contains(getupddisc));
 
 
                     backgroundWorker2.ReportProgress(79);

@@ -20,7 +20,7 @@ start_stub() {
   pids+=($!)
   for _ in $(seq 1 100); do grep -q "listening" ".data/$name.log" && break; sleep 0.2; done
 }
-db=000_SolvoRioDonationSys/Database
+db=Database
 start_stub SqlServer 14330 .data/solvolia.db "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
 start_stub WebService 14380 .data/website.db
 # the mail stand-in's certificate, made once and trusted by Mono through the user store under .data/config

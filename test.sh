@@ -13,7 +13,7 @@ trap cleanup EXIT
 dotnet build tests/SolvoRio.DonationSys.Tests -c Release -nologo -v q || exit 1
 out=tests/SolvoRio.DonationSys.Tests/bin/Release/net48
 config=$out/SolvoRio.DonationSys.Tests.dll.config
-cp 000_SolvoRioDonationSys/App.config "$config"   # a fresh copy: start_stub points it at this run's ports
+cp App.config "$config"   # a fresh copy: start_stub points it at this run's ports
 
 free_port() { python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])'; }
 # start_stub NAME PORT_IN_CONFIG ARGS...: builds stubs/NAME, runs it on a free port, points the config at it.
@@ -28,7 +28,7 @@ start_stub() {
   grep -q "listening" "$work/$name.log" || { echo "stubs/$name did not start"; cat "$work/$name.log"; exit 1; }
   sed -i "s/127.0.0.1,$old/127.0.0.1,$port/; s/127.0.0.1:$old/127.0.0.1:$port/; s/\"$old\"/\"$port\"/" "$config"
 }
-db=000_SolvoRioDonationSys/Database
+db=Database
 start_stub SqlServer 14330 "$work/solvolia.db" "$db/SolvoLia.sql" "$db/SolvoLia.data.sql"
 start_stub WebService 14380 "$work/website.db"
 # the mail stand-in's certificate, trusted by Mono through a user store in the work folder; tests read SMTP_OUTBOX

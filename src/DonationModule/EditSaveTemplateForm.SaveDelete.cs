@@ -145,8 +145,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     foreach (DonSaveTemplate dst in dsts)
                     {
 
-                        DonSaveTemplate db_DonationDetail = dst;
-                        db.DonSaveTemplates.DeleteOnSubmit(db_DonationDetail);
+                        db.DonSaveTemplates.DeleteOnSubmit(dst);
                     }
 
                     try
@@ -178,8 +177,7 @@ namespace SolvoRio.DonationSys.DonationModule
                     foreach (DonSaveTemplate dst in dsts)
                     {
 
-                        DonSaveTemplate db_DonationDetail = dst;
-                        db.DonSaveTemplates.DeleteOnSubmit(db_DonationDetail);
+                        db.DonSaveTemplates.DeleteOnSubmit(dst);
                     }
                     try
                     {

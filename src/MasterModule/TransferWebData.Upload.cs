@@ -507,14 +507,14 @@ namespace SolvoRio.DonationSys.MasterModule
                     backgroundWorker2.ReportProgress(30);
                     // Every local row whose City appears among the new entries is sent, including
                     // rows that were unchanged but share that city.
-                    var test2 = db.CountryStates.Where(getnewobj => newrec.Select(a => a.City).Contains(getnewobj.City));
+                    var newCountryStates = db.CountryStates.Where(getnewobj => newrec.Select(a => a.City).Contains(getnewobj.City));
 
-                    if (test2.Count() > 0)
+                    if (newCountryStates.Count() > 0)
                     {
 
                         // SetNullDB is not called for this table before serialization, unlike the
                         // upload cases.
-                        DataTable dt1 = ToDataTable(db, test2, "CountryState");
+                        DataTable dt1 = ToDataTable(db, newCountryStates, "CountryState");
                         DBDataSet.Reset();
                         DBDataSet.Tables.Add(dt1);
                         lblMsg += "Updating for New Records...\n";
@@ -659,10 +659,10 @@ namespace SolvoRio.DonationSys.MasterModule
                     // on both sides.
                     var fcd = from wfc in fcdata select new { DESCRIPTION = wfc.Field<string>("DESCRIPTION"), IS_TAXEXEMPTION = wfc.Field<Nullable<bool>>("IS_TAXEXEMPTION"), IS_VOLUNTEERFUND = wfc.Field<Nullable<bool>>("IS_VOLUNTEERFUND") };
                     backgroundWorker2.ReportProgress(78);
-                    var test3 = db.FundCodes;
+                    var fundCodes = db.FundCodes;
 
 
-                    var fcd2 = from lfc in test3 select new { DESCRIPTION = lfc.DESCRIPTION, IS_TAXEXEMPTION = lfc.IS_TAXEXEMPTION, IS_VOLUNTEERFUND = lfc.IS_VOLUNTEERFUND };
+                    var fcd2 = from lfc in fundCodes select new { DESCRIPTION = lfc.DESCRIPTION, IS_TAXEXEMPTION = lfc.IS_TAXEXEMPTION, IS_VOLUNTEERFUND = lfc.IS_VOLUNTEERFUND };
 
                     var result2 = fcd.Except(fcd2);
 
@@ -694,7 +694,7 @@ namespace SolvoRio.DonationSys.MasterModule
 
                     var newfcrec = fcd2.ToList().Except(fcd);
 
-                    var fundcr = test3.Where(getnewobj => newfcrec.Select(a => a.DESCRIPTION).Contains(getnewobj.DESCRIPTION));
+                    var fundcr = fundCodes.Where(getnewobj => newfcrec.Select(a => a.DESCRIPTION).Contains(getnewobj.DESCRIPTION));
 
                     backgroundWorker2.ReportProgress(83);
                     if (fundcr.Count() > 0)
@@ -856,9 +856,7 @@ namespace SolvoRio.DonationSys.MasterModule
                     // SubmitChanges, which runs only after the service call returns.
                     foreach (var iniddisc in newDiscrepancies)
                     {
-                        SolvoRio.DonationSys.MemberManagement.DonDiscrepancy updatedisc = iniddisc;
-
-                        updatedisc.Download_Status = "C";
+                        iniddisc.Download_Status = "C";
 
                     }
                     backgroundWorker2.ReportProgress(69);
@@ -893,17 +891,15 @@ namespace SolvoRio.DonationSys.MasterModule
 
                     backgroundWorker2.ReportProgress(89);
                     var discrepancy2 = db.DonDiscrepancies;
-                    var test4 = from gn in discrepancy2 where gn.Download_Status == "U" select gn;
+                    var updatedDiscrepancies = from gn in discrepancy2 where gn.Download_Status == "U" select gn;
                     // This is the same pattern for "U" rows. The earlier SubmitChanges has already
                     // moved the "N" rows out of this query's reach.
-                    foreach (var iniddisc1 in test4)
+                    foreach (var iniddisc1 in updatedDiscrepancies)
                     {
-                        SolvoRio.DonationSys.MemberManagement.DonDiscrepancy updatedisc = iniddisc1;
-
-                        updatedisc.Download_Status = "C";
+                        iniddisc1.Download_Status = "C";
 
                     }
-                    var gupddisc1 = db.DonDiscrepancies.Where(getupddisc => test4.Contains(getupddisc));
+                    var gupddisc1 = db.DonDiscrepancies.Where(getupddisc => updatedDiscrepancies.Contains(getupddisc));
                     if (gupddisc1.Count() > 0)
                     {
                         DataTable dt1 = ToDataTable(db, gupddisc1, "DonDiscrepancy");

@@ -777,7 +777,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 _infoDonDtl.Name = RA_InputEditor.Get_StringValue(txtName_Pop);
                 _infoDonDtl.ChineseName = RA_InputEditor.Get_StringValue(txtCName_Pop);
                 _infoDonDtl.Amount = RA_InputEditor.Get_NumericValue(txtAmt_Pop);
-                _infoDonDtl.ChineseName = BookHolderID;
+                _infoDonDtl.BookHolder_MemberID = BookHolderID;
                 _infoDonDtl.FromWeb = false;
                 _infoDonDtl.LastUpdate = DateTime.Now;
                 _infoDonDtl.Month_ID = Convert.ToInt16(Month_ID);

@@ -322,9 +322,7 @@ namespace SolvoRio.DonationSys.DonationModule
                 _infoDonDtl.Name = RA_InputEditor.Get_StringValue(this.txtName_Pop);
                 _infoDonDtl.ChineseName = RA_InputEditor.Get_StringValue(this.txtCName_Pop);
                 _infoDonDtl.Amount = RA_InputEditor.Get_NumericValue(this.txtAmt_Pop);
-                // ChineseName is assigned twice. The member ID set here is the value that ends up
-                // in the record.
-                _infoDonDtl.ChineseName = RA_InputEditor.Get_StringValue(this.txtMemID);
+                _infoDonDtl.BookHolder_MemberID = RA_InputEditor.Get_StringValue(this.txtMemID);
                 _infoDonDtl.FromWeb = false;
                 _infoDonDtl.LastUpdate = System.DateTime.Now;
                 _infoDonDtl.Month_ID = Convert.ToInt16(this.Month_ID);

@@ -138,6 +138,7 @@ namespace SolvoRio.DonationSys.Tests
                 Assert.Equal(100m, Sum("DonMas", "Amount", "BHEB", b));
                 Assert.Equal(100m, Sum("BatchMas", "Amount", "BHEB", b));
                 Assert.Equal(-100m, Discrepancy("BHEB"));
+                Assert.Equal("CBHEB1", Scalar("SELECT ChineseName FROM DonDtl WHERE Donor_MemberID = 'BHEB1'"));
                 var grid = Get<GridView>(f, "gridView1");
                 Assert.Equal(2, grid.RowCount);
                 Assert.Equal(50m, Convert.ToDecimal(grid.GetRowCellValue(0, "Amount")));

@@ -171,19 +171,19 @@ namespace SolvoRio.DonationSys.DonationModule
                 Save_Key.Job_No = _infoDoc.ID.ToString().Trim();
                 Save_Key = Doc_DBClass.Set_TableKey(Save_Key);
 
-                // The discrepancy is adjusted even when this save returns false. The attachment
-                // save and the balance change are separate calls with no shared transaction.
+                // The discrepancy is adjusted only when this save succeeds. The attachment save
+                // and the balance change are separate calls with no shared transaction.
                 lTrue = Doc_DBClass.SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoDoc);
 
                 // Only the difference between the new and old amounts moves the discrepancy
                 // balance. For example, editing 150.00 down to 100.00 deducts 50.00, and editing
                 // 100.00 up to 150.00 adds 50.00. An unchanged amount touches nothing.
-                if (newamt > oldamt)
+                if (lTrue && newamt > oldamt)
                 {
                     decimal newdisparity = newamt - oldamt;
                     this.adddiscrepancy(newdisparity);
                 }
-                else if (newamt < oldamt)
+                else if (lTrue && newamt < oldamt)
                 {
                     decimal newdisparity = oldamt - newamt;
                     this.deductdiscrepancy(newdisparity);
@@ -396,11 +396,12 @@ namespace SolvoRio.DonationSys.DonationModule
 
                 lTrue = Doc_DBClass.SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoDoc);
 
-                // On insert the whole entered amount counts as new discrepancy. This value is
-                // parsed from Text, while the stored Amount above came from Get_NumericValue.
+                // On insert the whole entered amount counts as new discrepancy, once the record is
+                // saved. This value is parsed from Text, while the stored Amount above came from
+                // Get_NumericValue.
                 decimal disparity = Convert.ToDecimal(txtAmountAttach.Text);
 
-                adddiscrepancy(disparity);
+                if (lTrue) adddiscrepancy(disparity);
 
                 // The path is cleared only after a successful run, so a failed save keeps the
                 // chosen file for another try.

@@ -308,6 +308,15 @@ namespace SolvoRio.DonationSys.Tests
                 Click(f, "DeleteAttachButton");
                 Assert.Equal(0, Count("Web_DocAttachments WHERE Book_Owner = 'BHEG'"));
                 Assert.Equal(0m, Discrepancy("BHEG"));
+
+                // a slip removed at another desk while it is edited here: the edit fails and the discrepancy stays
+                Dialogs.On<Attachment_PopUp>(p => { Get<TextEdit>(p, "txtImagePath").Text = file; fill(p, 150); });
+                Click(f, "AddAttachButton");
+                Tick(view, "Doc_No", "CHQ1");
+                Dialogs.On<Attachment_PopUp>(p => { Db.Exec("DELETE FROM Web_DocAttachments WHERE Book_Owner = 'BHEG'"); fill(p, 90); });
+                Click(f, "EditAttachButton");
+                Assert.Equal("Error uploading document, please try again later!", Dialogs.Last);
+                Assert.Equal(150m, Discrepancy("BHEG"));
             });
         }
 

@@ -119,9 +119,8 @@ namespace SolvoRio.DonationSys.DonationModule
                             adddiscrepancy(amt);
                         }
   
-                        // Init_FieldName starts from a fresh field object, not from the loaded
-                        // row, so every field not set below keeps its initial value.
-                        _infoDonFund = ((DonFund_BaseClass)DonFund_DBClass).Init_FieldName();                     
+                        // The loaded row is the base, so only the fields set below change.
+                        _infoDonFund = ((DonFund_BaseClass)DonFund_DBClass).Update_FieldName(dr);
                         _infoDonFund.Amount = RA_InputEditor.Get_NumericValue(this.txtAmt_Pop);
                         _infoDonFund.Remark = "";
                         _infoDonFund.LastUpdate = System.DateTime.Now;
@@ -129,8 +128,9 @@ namespace SolvoRio.DonationSys.DonationModule
                         //(1)Save Data
                         Save_Key.CodeID = _infoDonFund.Fund_Code.ToString().Trim();
                         Save_Key.Job_No = _infoDonFund.ID.ToString().Trim();
-                        Save_Key.EntryMode = "NEW";
+                        Save_Key.EntryMode = "EDIT";
                         Save_Key = ((DonFund_BaseClass)DonFund_DBClass).Set_TableKey(Save_Key);
+                        ((DonFund_BaseClass)DonFund_DBClass).SaveRecord_DBAdapter(Save_Key, ref Trx_DBLayer, _infoDonFund);
                     }
                 }
 

@@ -30,9 +30,9 @@ namespace SolvoRio.DonationSys.DonationModule {
         {
             bool score = false;
             System.Data.DataRow[] dr = dTable.Select();
-            // Only selections sharing the donor of the first table row are used, so this assumes
-            // dTable has at least one row.
-            var v = new { Donor = dr[0]["Donor_MemberID"].ToString(), selectedlist = Selection.Where(x=> x.Donor_MemberID == dr[0]["Donor_MemberID"].ToString()) };
+            // Only selections sharing the donor and book holder of the first table row (the
+            // listing's line) are used, so this assumes dTable has at least one row.
+            var v = new { Donor = dr[0]["Donor_MemberID"].ToString(), selectedlist = Selection.Where(x=> x.Donor_MemberID == dr[0]["Donor_MemberID"].ToString() && x.BookHolder_MemberID == dr[0]["BookHolder_MemberID"].ToString()) };
 
             if(btnmode == "EDIT")
             {

@@ -123,12 +123,14 @@ namespace SolvoRio.DonationSys.Tests
         [Fact]
         public void DeleteLine_RemovesItFromTheDatabaseAndTheList()
         {
+            // the donor's walk-in under another book holder, with the same fund, stays
+            Db.Exec("INSERT INTO WALK_IN_DONDTL (BookHolder_MemberID, Donor_MemberID, Batch_No, Fund_Code, Amount) VALUES ('WKB04', 'WKD03', 77704, 'F04', 6)");
             Seed("WKD03", "WKB03", 77703, "F04", 12m, "F01", 8m);
             Ui.Run(main =>
             {
                 var walkin = Open(main, "WKD03", "DeleteButton", p => Ui.Get<SimpleButton>(p, "DeleteButPop").PerformClick(), "F04");
-                Assert.Equal("F01", Db.Scalar("SELECT Fund_Code FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD03'"));
-                Assert.Equal(new object[] { 8m }, Listed(walkin, "WKD03", "Amount"));
+                Assert.Equal("F01", Db.Scalar("SELECT Fund_Code FROM WALK_IN_DONDTL WHERE Donor_MemberID = 'WKD03' AND BookHolder_MemberID = 'WKB03'"));
+                Assert.Equal(new object[] { 6m, 8m }, Listed(walkin, "WKD03", "Amount"));
             });
         }
     }

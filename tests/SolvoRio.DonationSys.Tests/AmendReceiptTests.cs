@@ -74,6 +74,10 @@ namespace SolvoRio.DonationSys.Tests
                 Ui.Keys("NOSUCH");
                 Ui.Menu(main, "Receipts", "Amend Receipt");
                 Assert.Equal("Receipt NOSUCH not found.", Dialogs.Last);
+                Db.Exec("UPDATE Receipt SET ReceiptNo = 'ARAR1-A' WHERE ReceiptNo = 'ARAR1'");   // amended meanwhile at another desk
+                Click(f, "simpleButton3");
+                Assert.Equal("Error updating receipt amount!", Dialogs.Last);
+                Assert.False(f.IsDisposed);
             });
         }
 

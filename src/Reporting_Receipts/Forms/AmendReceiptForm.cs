@@ -350,9 +350,12 @@ namespace SolvoRio.DonationSys.Reporting_Receipts.Forms
             {
                 MessageBox.Show("Error updating receipt donor!", "Error");
             }
+            else if (!update_receipt_info())
+            {
+                MessageBox.Show("Error updating receipt amount!", "Error");
+            }
             else
             {
-                update_receipt_info();
                 MessageBox.Show("Receipt updated successful!", "Success");
                 this.Close();
             }     

@@ -355,7 +355,11 @@ namespace SolvoRio.DonationSys.DonationModule
                     // Inserts or updates the fund, master-fund and detail rows for the donor and
                     // fund in the editors, and moves the collector's discrepancy by the amount or
                     // the change in amount.
-                    DBChecking();
+                    if (!DBChecking())
+                    {
+                        MessageBox.Show("Error saving data!", "Error");
+                        return;
+                    }
                     LoadGrid();
 
                     //To save data from grid into database

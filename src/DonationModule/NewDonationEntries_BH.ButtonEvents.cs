@@ -77,7 +77,11 @@ namespace SolvoRio.DonationSys.DonationModule
                 {
                     // DBChecking runs first so the master and batch rows exist before
                     // UpdateBatchMas and DonFundSave write against them.
-                    DBChecking();   // for first time record, insert the DonMas and BatchMas records
+                    if (!DBChecking())   // for first time record, insert the DonMas and BatchMas records
+                    {
+                        MessageBox.Show("Error saving data!", "Error");
+                        return;
+                    }
                     UpdateBatchMas();   //update based on the current Control in MemberControl tab page
                     LoadGrid();
 

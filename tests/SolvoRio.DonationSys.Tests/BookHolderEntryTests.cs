@@ -165,6 +165,18 @@ namespace SolvoRio.DonationSys.Tests
                 Click(f, "AddButtonListing");
                 Assert.Equal(new[] { "Please key in new amount", "Fund Code cannot empty" }, Dialogs.Messages);
                 Assert.Equal(0, Count("DonFund WHERE BookHolder_MemberID = 'BHEC'"));
+
+                // the database fails while the fund rows are written (DonMFund is gone): the save stops with an error
+                Dialogs.On<DonationEntries_PopUp>(p =>
+                {
+                    Db.Exec("ALTER TABLE DonMFund RENAME TO DonMFund_off");
+                    try { Funds(p, "BHEC1", "F01", 5m); }
+                    finally { Db.Exec("ALTER TABLE DonMFund_off RENAME TO DonMFund"); }
+                    p.Close();
+                });
+                Click(f, "AddButtonListing");
+                Assert.Equal("Error saving data!", Dialogs.Last);
+                Assert.DoesNotContain("Data Succesfully Save!", Dialogs.Messages);
             });
         }
 

@@ -183,14 +183,13 @@ namespace SolvoRio.DonationSys.MasterModule
 
         private void lookupCountry_EditValueChanged(object sender, EventArgs e)
         {
-            // EditValue is set to "" elsewhere, never to null, but a cleared lookup can still give
-            // null here, and ToString would then throw.
-            txtCountry.Text = lookupCountry.EditValue.ToString();
+            // A cleared lookup gives null, which is copied as "".
+            txtCountry.Text = Convert.ToString(lookupCountry.EditValue);
         }
 
         private void lookupState_EditValueChanged(object sender, EventArgs e)
         {
-            txtState.Text = lookupState.EditValue.ToString();
+            txtState.Text = Convert.ToString(lookupState.EditValue);
         }
 
         private void NewButton_Click(object sender, EventArgs e)

@@ -80,6 +80,7 @@ namespace SolvoRio.DonationSys.Tests
 
         [Theory]
         [InlineData("", "PAHANG", "CS KUANTAN", "Country cannot empty!!")]
+        [InlineData(null, "PAHANG", "CS KUANTAN", "Country cannot empty!!")]   // the country lookup cleared
         [InlineData("Malaysia", "", "CS KUANTAN", "State cannot empty!!")]
         [InlineData("Malaysia", "PAHANG", "", "City cannot empty!!")]
         public void Save_WithAnEmptyField_SaysSoAndStoresNothing(string country, string state, string city, string message)

@@ -1218,12 +1218,10 @@ namespace SolvoRio.DonationSys.MasterModule
                     //delete book
 
                     var delBook = db.Upload_Books.Where(up_book => up_book.Operation == "DELETE");
-                    // The delete step joins to live Books like the other steps. A staging DELETE
-                    // whose book is already gone finds no match.
+                    // Deleted books no longer exist locally, so the staging rows themselves are sent,
+                    // keyed as Books are (holder as Book_Owner, and Book_No).
                     var delLsited2 = from up_book in delBook
-                                     from del_book in db.Books
-                                     where up_book.BookHolder_MemberID == del_book.Book_Owner && up_book.Book_No == del_book.Book_No
-                                     select del_book;
+                                     select new { Book_Owner = up_book.BookHolder_MemberID, up_book.Book_No };
 
                     if (delLsited2.Count() > 0)
                     {
@@ -1235,8 +1233,6 @@ namespace SolvoRio.DonationSys.MasterModule
                         DBDataSet.Tables.Add(dt);
                         SetNullDB();
                         lblMsg += ws.delBookInfo(ToXml(DBDataSet));
-                        // This runs only when at least one staging DELETE still matched a live
-                        // book. Otherwise all DELETE staging rows stay.
                         string strsql = "DELETE FROM Upload_Book WHERE (Operation = N'DELETE')";
                         db.ExecuteCommand(strsql);
                         lblMsg += "Successfully update Deleted Book Records.\n";

@@ -254,7 +254,8 @@ namespace SolvoRio.DonationSys.Tests
         {
             foreach (var b in new[] { new[] { "K1", "ADD" }, new[] { "K2", "UPDATE" }, new[] { "K3", "DELETE" } })
             {
-                Db.Exec("INSERT INTO Book (Book_Owner, Book_No, Name) VALUES ('TWK01', @p0, @p1)", b[0], "Book " + b[0]);
+                if (b[1] != "DELETE")   // a deleted book is gone here
+                    Db.Exec("INSERT INTO Book (Book_Owner, Book_No, Name) VALUES ('TWK01', @p0, @p1)", b[0], "Book " + b[0]);
                 Db.Exec("INSERT INTO Upload_Book (Book_No, BookHolder_MemberID, Operation) VALUES (@p0, 'TWK01', @p1)", b[0], b[1]);
             }
             Site.Add("Book", "Book_Owner Book_No Name", "TWK01", "K2", "Before");
